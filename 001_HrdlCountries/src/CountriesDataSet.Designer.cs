@@ -1,0 +1,6 @@
+namespace HrdlCountries {
+    public class CountriesDataSet : hamradiodeluxe {
+        public CountriesDataSet() {
+        }
+    }
+}
