@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using System.Text.RegularExpressions;
-using HamLogDataSetTableAdapters;
 using IxsaNo.Resources;
 
 namespace IxsaNo

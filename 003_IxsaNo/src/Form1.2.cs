@@ -10,11 +10,8 @@ using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using HamLogDataSetTableAdapters;
 using WeifenLuo.WinFormsUI.Docking;
-using HrdLogbook;
-using HrdCountries;
-using CtyDat;
+using HrdlCountries;
 
 namespace IxsaNo
 {

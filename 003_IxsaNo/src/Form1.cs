@@ -11,12 +11,10 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
-using DBLocal;
 using IxsaNo.Resources;
 using HrdlCountries;
 using ZalvoVan;
 using IxsaNo.Properties;
-using qsl;
 namespace IxsaNo {
     public partial class Form1 : Form {
 
@@ -510,7 +508,7 @@ namespace IxsaNo {
                 
             }
 
-            switch (e.command)
+            switch ((Command)e.command)
             {
                 case Command.EditTemplate:
                     CmdEditTemplate();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using Krypton.Docking;
 using IxsaNo.Resources;
 using System.Data;
 

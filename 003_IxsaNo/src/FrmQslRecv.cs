@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using HamLogDataSetTableAdapters;
 using IxsaNo.Properties;
 using IxsaNo.Resources;
 

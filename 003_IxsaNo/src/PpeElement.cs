@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Data;
 using System.IO;
 using System.Xml.Serialization;
-using IxsaNo.Countries;
 using IxsaNo.Properties;
 
 namespace IxsaNo

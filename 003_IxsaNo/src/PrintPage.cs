@@ -1,4 +1,3 @@
-using HamLogDataSet = ZalvoVan.HamLogDataSet;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;

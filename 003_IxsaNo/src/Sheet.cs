@@ -3,7 +3,6 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using System.Data;
 
-using HamLogDataSetTableAdapters;
 using IxsaNo.Resources;
 
 namespace IxsaNo {

@@ -1,0 +1,59 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using HrdlCountries;
+
+namespace IxsaNo
+{
+	static class Program
+	{
+		private static readonly object logLock = new object();
+
+		/// <summary>
+		/// 0 keeps the log quiet; any value above 0 writes every WriteLog line (debug).
+		/// </summary>
+		public static int LogLevel = 0;
+
+		public static Form1 mainForm;
+
+		[STAThread]
+		static void Main()
+		{
+			ZalvoVan.Common.WriteLog += WriteLog;
+			CountriesUtils.WriteLog += WriteLog;
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.ThreadException += Application_ThreadException;
+			Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+			mainForm = new Form1();
+			Application.Run(mainForm);
+		}
+
+		/// <summary>
+		/// Shows the error dialog: Exit (Abort) ends the program, Ignore (Retry) goes on.
+		/// </summary>
+		static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+		{
+			WriteLog(e.Exception.ToString());
+			using (FrmException f = new FrmException())
+			{
+				f.ExceptionMessage = e.Exception.Message;
+				if (f.ShowDialog(mainForm) == DialogResult.Abort)
+					Application.Exit();
+			}
+		}
+
+		/// <summary>
+		/// Writes a log line when LogLevel is above 0; callable from any thread.
+		/// </summary>
+		public static void WriteLog(string text)
+		{
+			if (LogLevel <= 0)
+				return;
+			lock (logLock)
+			{
+				Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + text);
+			}
+		}
+	}
+}
