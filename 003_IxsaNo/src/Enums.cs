@@ -15,7 +15,7 @@ namespace IxsaNo
         MyLocator, MyPower, MyName, MyCountry, MyOperator, MyOwner, MyStreet, MyCity, MyState, 
         MyZip, MySig, MySigInfo, MyLatitude, MyLongitude, MyCqZone, MyItuZone, MyIota, DXCC, Name,
         QTH, Custom4, ContestContest, StationEquipment, EndTime,Addr1, Addr2,
-        Contribution,
+        Contribution, QslManager,
         /// <summary>
         /// The settings_ fields come from the user's own settings, and the runtime_ fields are
         /// filled in at print time.
@@ -41,7 +41,7 @@ namespace IxsaNo
     }
     internal enum LabelDefs
     {
-        QslSingle, QslMultiple, Address
+        Qsl, QslGroup, Address
     }
     public enum LabelStyle { Qsl, Address, NotAvailable };
     /// <summary>

@@ -86,10 +86,10 @@ namespace IxsaNo
 			EditState = EditStates.Select;
 			_defaultFont = new Font("Arial", 6);
 
+			_template = template;
 			_printer = new LabelPrinter(_template, _defaultFont, PrintModes.PrintQSL);
 
 			_zoom = 1.5f;
-			_template = template;
 			SetFileName(fileName);
 		}
 
@@ -668,7 +668,7 @@ namespace IxsaNo
 			{
 				exists = false;
 				rowspan2 = 0;
-				for (int i = 0; i < _ld.printDef.data.Count - 1; i++)
+				for (int i = 0; i < _ld.printDef.data.Count; i++)
 				{
 					PrintDefDataSet.dataRow t = _ld.printDef.data[i];
 					if (t.row_Id == row.row_Id)
@@ -776,8 +776,8 @@ namespace IxsaNo
 		{
 			_ld.printDef.Clear();
 			_ld.printDef.font.AddfontRow("standard", "Arial", "10", "", "");
-			_ld.printDef.font.AddfontRow("small", "Arial", "8", "", "true");
-			_ld.printDef.font.AddfontRow("large", "Arial", "12", "true", "");
+			_ld.printDef.font.AddfontRow("small", "Arial", "8", "", "y");
+			_ld.printDef.font.AddfontRow("large", "Arial", "12", "y", "");
 
 			for (int i = 0; i < 10; i++)
 			{

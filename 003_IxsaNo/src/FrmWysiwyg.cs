@@ -10,7 +10,7 @@ namespace IxsaNo
     public class FrmWysiwyg : ToolWindow
     {
         private Form1 _parentForm;
-        private Label selectedLabel;
+        private SheetLabel selectedLabel;
         private Bitmap bmp = new Bitmap(10, 10);
         private Bitmap bmpDouble;
         private Graphics g;
@@ -90,7 +90,7 @@ namespace IxsaNo
                 // ends both loops and turns the button into Fill, which sends command 10 instead
                 // of 9.
                 next = true;
-                Label label;
+                SheetLabel label;
                 var labels = print.sheet.labels;
                 var uc1 = labels.GetUpperBound(0);
                 var uc2 = labels.GetUpperBound(1);
@@ -225,7 +225,7 @@ namespace IxsaNo
             // (232 + 100) / 0.66 = 503.
             var x = (int)((e.X - pnPreview.AutoScrollPosition.X) / zoom);
             var y = (int)((e.Y - pnPreview.AutoScrollPosition.Y) / zoom);
-            Label label;
+            SheetLabel label;
 
             var labels = sheet.labels;
             var uc1 = labels.GetUpperBound(0);
@@ -279,7 +279,7 @@ namespace IxsaNo
         public void SetCallsign(string callsign)
         {
             if (sheet == null) return;
-            Label label;
+            SheetLabel label;
 
             var labels = sheet.labels;
             var uc1 = labels.GetUpperBound(0);
@@ -309,7 +309,7 @@ namespace IxsaNo
         /// on a real change. Any change also clears the lookup info, which leaves Send direct
         /// disabled until SetLookupInfo is called with a name.
         /// </summary>
-        private void SetSelectedLabel(Label label)
+        private void SetSelectedLabel(SheetLabel label)
         {
             if (label != selectedLabel)
             {

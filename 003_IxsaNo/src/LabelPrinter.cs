@@ -280,7 +280,7 @@ namespace IxsaNo
 										{
 											// The trailing space leaves a gap between consecutive
 											// items.
-											size = g.MeasureString(printValue + " ", font);
+											size = g.MeasureString(printValue + " ", font, new PointF(), new StringFormat(StringFormatFlags.MeasureTrailingSpaces));
 											
 											if (!measure)
 											{

@@ -9,7 +9,7 @@ namespace IxsaNo {
   /// <summary>
   /// A label with null rows only marks a position as taken.
   /// </summary>
-  public class Label
+  public class SheetLabel
   {
     public LabelStyle style;
     public List<DataRow> rows;
@@ -17,7 +17,7 @@ namespace IxsaNo {
 
     #region construction
 
-    public Label(LabelStyle style, List<DataRow> row)
+    public SheetLabel(LabelStyle style, List<DataRow> row)
     {
       this.style = style;
       rows = row;
@@ -36,7 +36,7 @@ namespace IxsaNo {
     /// <summary>
     /// A null entry is a free position; a NotAvailable label marks a skipped or reserved one.
     /// </summary>
-    public Label[,] labels;
+    public SheetLabel[,] labels;
 
     #region construction
     public Sheet(int rows, int cols, int skipRow, bool summarize)
@@ -45,7 +45,7 @@ namespace IxsaNo {
       _cols = cols;
       _skipRow = skipRow;
       _summarize = summarize;
-      labels = new Label[rows, cols];
+      labels = new SheetLabel[rows, cols];
       Init();
     }
 
@@ -60,12 +60,12 @@ namespace IxsaNo {
       if (_skipRow <= _rows) {
         for (int row = 0 ; row < _skipRow ; row++) {
           for (int col = 0; col < _cols; col++)
-            labels[row, col] = new Label(LabelStyle.NotAvailable, null);
+            labels[row, col] = new SheetLabel(LabelStyle.NotAvailable, null);
         }
       }
       // summary address for this sheet
       if (_skipRow < _rows && _summarize)
-        labels[_skipRow, 0] = new Label(LabelStyle.NotAvailable, null);
+        labels[_skipRow, 0] = new SheetLabel(LabelStyle.NotAvailable, null);
     }
      /// <summary>
      /// Clear all label forms placed on sheet
