@@ -152,7 +152,7 @@ namespace IxsaNo
     {
       string svalue = value.Trim();
       string frame = "<" + field + ":";
-      int index = record.IndexOf("<EOR>");
+      int index = record.IndexOf("<EOR>", StringComparison.OrdinalIgnoreCase);
       int len;
       if (index < 0) throw new Exception();
       Match m = Regex.Match(record, frame + @"(?<len>\d+)(?<type>:.)?>", RegexOptions.IgnoreCase);

@@ -168,7 +168,7 @@ namespace IxsaNo
                         nr.ReportSent = qso.RstSent;
                         nr.ReportRecv = qso.RstRcvd;
                         nr.BandMHz = qso.Band;
-                        nr.Mode = qso.Band;
+                        nr.Mode = qso.Mode;
                         nr.QSLRecv = qso.QslRcvd;
                         nr.QSLSent = qso.QslSent;
                         nr.QslSentVia = qso.QslSentVia;
@@ -180,7 +180,7 @@ namespace IxsaNo
                         nr.MyPower = qso.TxPwr.ToString();
                         nr.MyStreet = qso.MyStreet;
                         nr.MyCity = qso.MyCity;
-                        nr.MyCounty = qso.MyCountry;
+                        nr.MyCountry = qso.MyCountry;
                         nr.MyState = qso.MyState;
                         nr.MyZip = qso.MyPostalCode;
                         nr.MySig = qso.MySig;
@@ -291,7 +291,7 @@ namespace IxsaNo
             return true;
         }
 
-        public void Modify(HamLogDataSet.TBL_LOGBOOKRow row)
+        public override void Modify(HamLogDataSet.TBL_LOGBOOKRow row)
         {
             Program.WriteLog("BllLogbookLog4OM - Modify");
             long qsoId;

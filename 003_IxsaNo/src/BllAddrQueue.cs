@@ -7,7 +7,7 @@ namespace IxsaNo
 	{
 		public static string GetFilename()
 		{
-            return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "N0CALL\\IxsaNo\\AddrQueue.xml");
+            return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "CYDETRA\\IxsaNo\\AddrQueue.xml");
 		}
 
 		/// <summary>

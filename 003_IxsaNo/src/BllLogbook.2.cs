@@ -16,6 +16,16 @@ namespace IxsaNo
         public const int DT_WEBLOG = 4;
         public const int DT_LOG4OM = 5;
 
+        public enum DataType
+        {
+            HRDSqLite = DT_HRD5,
+            HRDSqLiteDirect = DT_HRD5_MDB,
+            HRDXml = DT_HRD4,
+            ADIF = DT_ADIF,
+            WebLogbook = DT_WEBLOG,
+            Log4OM = DT_LOG4OM
+        }
+
         public static int GetDataType(string FileName)
         {
             try

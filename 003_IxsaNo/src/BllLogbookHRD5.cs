@@ -103,7 +103,7 @@ namespace IxsaNo
                               "COMMENT",
                               "QSL_VIA",
                               "QSL_SENT_VIA",
-                              "QSL_RECV_VIA",
+                              "QSL_RCVD_VIA",
                               "MY_GRIDSQUARE",
                               "TX_PWR",
                               "MY_STREET",
@@ -190,8 +190,6 @@ namespace IxsaNo
                                 s = tblRow.Custom3;
                         }
                         tblRow.QslSentVia = (s == null) ? null : s.ToUpper();
-                        // This reads "QSL_RCVD_VIA", but the request above asks for
-                        // "QSL_RECV_VIA", so the column may be absent and the value left null.
                         s = ParseString(row, "QSL_RCVD_VIA");
                         tblRow.QslRecvVia = (s == null) ? null : s.ToUpper();
                         tblRow.Remark = ParseString(row, "COMMENT");
@@ -201,7 +199,7 @@ namespace IxsaNo
                         tblRow.MyPower = ParseString(row, "TX_PWR");
                         tblRow.MyStreet = ParseString(row, "MY_STREET");
                         tblRow.MyCity = ParseString(row, "MY_CITY");
-                        tblRow.MyCounty = ParseString(row, "MY_COUNTRY");
+                        tblRow.MyCountry = ParseString(row, "MY_COUNTRY");
                         tblRow.MyState = ParseString(row, "MY_STATE");
                         tblRow.MyZip = ParseString(row, "MY_POSTAL_CODE");
                         tblRow.MySig = ParseString(row, "MY_SIG");
@@ -441,7 +439,7 @@ namespace IxsaNo
         /// Asks the server to act on the record's primary key. Any connection failure is silent
         /// here.
         /// </summary>
-        public void Modify(HamLogDataSet.TBL_LOGBOOKRow row)
+        public override void Modify(HamLogDataSet.TBL_LOGBOOKRow row)
         {
             Program.WriteLog("BllLogbookHRD5 - Modify");
             string Host, Database;

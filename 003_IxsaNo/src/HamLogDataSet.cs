@@ -193,6 +193,496 @@ namespace IxsaNo
 
 		public partial class TBL_LOGBOOKRow : System.Data.DataRow
 		{
+			private TBL_LOGBOOKDataTable tableTBL_LOGBOOK;
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			internal TBL_LOGBOOKRow(System.Data.DataRowBuilder rb) : 
+					base(rb)
+			{
+				this.tableTBL_LOGBOOK = ((TBL_LOGBOOKDataTable)(this.Table));
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string Station
+			{
+				get
+				{
+					if (IsStationNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.StationColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.StationColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public System.DateTime StartTime
+			{
+				get
+				{
+					try
+					{
+						return ((System.DateTime)(this[this.tableTBL_LOGBOOK.StartTimeColumn]));
+					}
+					catch (System.InvalidCastException e)
+					{
+						throw new System.Data.StrongTypingException("The value for column \'StartTime\' in table \'TBL_LOGBOOK\' is DBNull.", e);
+					}
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.StartTimeColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string BandMHz
+			{
+				get
+				{
+					if (IsBandMHzNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.BandMHzColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.BandMHzColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string Mode
+			{
+				get
+				{
+					if (IsModeNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.ModeColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.ModeColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string ReportSent
+			{
+				get
+				{
+					if (IsReportSentNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.ReportSentColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.ReportSentColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string Remark
+			{
+				get
+				{
+					if (IsRemarkNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.RemarkColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.RemarkColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string Country
+			{
+				get
+				{
+					if (IsCountryNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.CountryColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.CountryColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string QSLVia
+			{
+				get
+				{
+					if (IsQSLViaNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.QSLViaColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.QSLViaColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string QSLSent
+			{
+				get
+				{
+					if (IsQSLSentNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.QSLSentColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.QSLSentColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public System.DateTime QSLSentDate
+			{
+				get
+				{
+					try
+					{
+						return ((System.DateTime)(this[this.tableTBL_LOGBOOK.QSLSentDateColumn]));
+					}
+					catch (System.InvalidCastException e)
+					{
+						throw new System.Data.StrongTypingException("The value for column \'QSLSentDate\' in table \'TBL_LOGBOOK\' is DBNull.", e);
+					}
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.QSLSentDateColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public int PrimaryKey
+			{
+				get
+				{
+					return ((int)(this[this.tableTBL_LOGBOOK.PrimaryKeyColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.PrimaryKeyColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string QSLRecv
+			{
+				get
+				{
+					if (IsQSLRecvNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.QSLRecvColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.QSLRecvColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public System.DateTime QSLRecvDate
+			{
+				get
+				{
+					try
+					{
+						return ((System.DateTime)(this[this.tableTBL_LOGBOOK.QSLRecvDateColumn]));
+					}
+					catch (System.InvalidCastException e)
+					{
+						throw new System.Data.StrongTypingException("The value for column \'QSLRecvDate\' in table \'TBL_LOGBOOK\' is DBNull.", e);
+					}
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.QSLRecvDateColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyStation
+			{
+				get
+				{
+					if (IsMyStationNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyStationColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyStationColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyAntenna
+			{
+				get
+				{
+					if (IsMyAntennaNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyAntennaColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyAntennaColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyCallsign
+			{
+				get
+				{
+					if (IsMyCallsignNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyCallsignColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyCallsignColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyLocator
+			{
+				get
+				{
+					if (IsMyLocatorNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyLocatorColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyLocatorColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyPower
+			{
+				get
+				{
+					if (IsMyPowerNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyPowerColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyPowerColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyName
+			{
+				get
+				{
+					if (IsMyNameNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyNameColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyNameColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyCountry
+			{
+				get
+				{
+					if (IsMyCountryNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyCountryColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyCountryColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyOperator
+			{
+				get
+				{
+					if (IsMyOperatorNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyOperatorColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyOperatorColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyOwner
+			{
+				get
+				{
+					if (IsMyOwnerNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyOwnerColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyOwnerColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyStreet
+			{
+				get
+				{
+					if (IsMyStreetNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyStreetColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyStreetColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyCity
+			{
+				get
+				{
+					if (IsMyCityNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyCityColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyCityColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyCounty
+			{
+				get
+				{
+					if (IsMyCountyNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyCountyColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyCountyColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyState
+			{
+				get
+				{
+					if (IsMyStateNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyStateColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyStateColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MyZip
+			{
+				get
+				{
+					if (IsMyZipNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MyZipColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MyZipColumn] = value;
+				}
+			}
+			
+			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
+			public string MySig
+			{
+				get
+				{
+					if (IsMySigNull())
+					{
+						return String.Empty;
+					}
+					return ((string)(this[this.tableTBL_LOGBOOK.MySigColumn]));
+				}
+				set
+				{
+					this[this.tableTBL_LOGBOOK.MySigColumn] = value;
+				}
+			}
+			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public string MySigInfo
 			{
@@ -1076,6 +1566,35 @@ namespace IxsaNo
 			public void SetQsoKeyNull()
 			{
 				this[this.tableTBL_LOGBOOK.QsoKeyColumn] = System.Convert.DBNull;
+			}
+
+			/// <summary>
+			/// Paper card state over the rows sharing this row's country (field 0) or station
+			/// (field 1), this row included. logX and oqrs have no column behind them and stay
+			/// ccUnknow.
+			/// </summary>
+			internal void GetConfirmState(int field, out CountryConfirmed card, out CountryConfirmed logX, out CountryConfirmed oqrs)
+			{
+				string key = (field == 0) ? this.Country : this.Station;
+				bool sent = false;
+				bool worked = false;
+				logX = CountryConfirmed.ccUnknow;
+				oqrs = CountryConfirmed.ccUnknow;
+				foreach (TBL_LOGBOOKRow r in this.tableTBL_LOGBOOK)
+				{
+					if (r.RowState == DataRowState.Deleted || ((field == 0) ? r.Country : r.Station) != key)
+					{
+						continue;
+					}
+					if (r.QSLRecv == "Y")
+					{
+						card = CountryConfirmed.ccConfirmed;
+						return;
+					}
+					sent |= (r.QSLSent == "Y");
+					worked |= (r != this);
+				}
+				card = sent ? CountryConfirmed.ccSent : (worked ? CountryConfirmed.ccNone : CountryConfirmed.ccNewOne);
 			}
 
 			// Denotes the state for CountryConfirmed reference

@@ -2,7 +2,80 @@ namespace IxsaNo {
     
     
     public partial class HamLogDataSet : global::System.Data.DataSet {
-
+        
+        private TBL_LOGBOOKDataTable tableTBL_LOGBOOK;
+        
+        private AddrQueueDataTable tableAddrQueue;
+        
+        private PrintFormatDataTable tablePrintFormat;
+        
+        private PrintLogDataTable tablePrintLog;
+        
+        private NoBureauDataTable tableNoBureau;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public HamLogDataSet() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public TBL_LOGBOOKDataTable TBL_LOGBOOK {
+            get {
+                return this.tableTBL_LOGBOOK;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public AddrQueueDataTable AddrQueue {
+            get {
+                return this.tableAddrQueue;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public PrintFormatDataTable PrintFormat {
+            get {
+                return this.tablePrintFormat;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public PrintLogDataTable PrintLog {
+            get {
+                return this.tablePrintLog;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public NoBureauDataTable NoBureau {
+            get {
+                return this.tableNoBureau;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitClass() {
+            this.DataSetName = "HamLogDataSet";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/HamLogDataSet.xsd";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableTBL_LOGBOOK = new TBL_LOGBOOKDataTable();
+            base.Tables.Add(this.tableTBL_LOGBOOK);
+            this.tableAddrQueue = new AddrQueueDataTable();
+            base.Tables.Add(this.tableAddrQueue);
+            this.tablePrintFormat = new PrintFormatDataTable();
+            base.Tables.Add(this.tablePrintFormat);
+            this.tablePrintLog = new PrintLogDataTable();
+            base.Tables.Add(this.tablePrintLog);
+            this.tableNoBureau = new NoBureauDataTable();
+            base.Tables.Add(this.tableNoBureau);
+        }
+        
+        public delegate void TBL_LOGBOOKRowChangeEventHandler(object sender, TBL_LOGBOOKRowChangeEvent e);
+        
         public partial class TBL_LOGBOOKDataTable : global::System.Data.TypedTableBase<TBL_LOGBOOKRow> {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -662,6 +735,34 @@ namespace IxsaNo {
                 }
                 xs.Add(dsSchema);
                 return type;
+            }
+        }
+        
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
+        public class TBL_LOGBOOKRowChangeEvent : global::System.EventArgs {
+            
+            private TBL_LOGBOOKRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public TBL_LOGBOOKRowChangeEvent(TBL_LOGBOOKRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public TBL_LOGBOOKRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
             }
         }
     }

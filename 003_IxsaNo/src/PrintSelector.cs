@@ -93,7 +93,7 @@ namespace IxsaNo
             int DataType = BllLogbook.GetDataType(name);
             // For an HTTP source the host names the file, dots turned to underscores: "a.b.c"
             // gives "a_b_c.txt".
-            if (DataType == (int)DataSource.HTTP)
+            if (DataType == (int)BllLogbook.DataType.WebLogbook)
             {
                 Uri u = new Uri(name);
                 radice = u.Host.Replace('.', '_');

@@ -39,4 +39,41 @@ namespace IxsaNo.Log4OmServiceReference {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IWCFService/EditQSO", ReplyAction="http://tempuri.org/IWCFService/EditQSOResponse")]
         bool EditQSO(long qsoId);
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="Log", Namespace="http//Log4OM/BE", ItemName="QSO")]
+    [System.SerializableAttribute()]
+    public class Log : System.Collections.Generic.List<IxsaNo.Log4OmServiceReference.QSO> {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public partial class WCFServiceClient : System.ServiceModel.ClientBase<IxsaNo.Log4OmServiceReference.IWCFService>, IxsaNo.Log4OmServiceReference.IWCFService {
+        
+        // The binding is built here because Mono cannot build a wsHttpBinding from the
+        // configuration file.
+        public WCFServiceClient() : 
+                base(new System.ServiceModel.WSHttpBinding(System.ServiceModel.SecurityMode.None), new System.ServiceModel.EndpointAddress("http://localhost:8080/log4om")) {
+        }
+        
+        public bool ConnectionTest() {
+            return base.Channel.ConnectionTest();
+        }
+        
+        public IxsaNo.Log4OmServiceReference.Log GetQslList(string qslSent, string qslSentVia, int start, int count) {
+            return base.Channel.GetQslList(qslSent, qslSentVia, start, count);
+        }
+        
+        public string GetQslAdif(string qslSent, string qslSentVia, int start, int count) {
+            return base.Channel.GetQslAdif(qslSent, qslSentVia, start, count);
+        }
+        
+        public bool UpdateQSO(string adif) {
+            return base.Channel.UpdateQSO(adif);
+        }
+        
+        public bool EditQSO(long qsoId) {
+            return base.Channel.EditQSO(qsoId);
+        }
+    }
 }
