@@ -453,6 +453,7 @@ namespace IxsaNo
 		private void HideSplash()
 		{
 			gv_Logbook.Visible = true;
+			frmLogGrid.Activate();
 		}
 
 		private void EnableLogbookControls(bool enable)
@@ -482,7 +483,7 @@ namespace IxsaNo
 			Exception exc = null;
 			EnableLogbookControls(false);
 			Program.WriteLog("Main form - Load logbook");
-			switch (BllLogbook.GetDataType(fileName))
+			switch ((BllLogbook.DataType)BllLogbook.GetDataType(fileName))
 			{
 				case BllLogbook.DataType.HRDSqLite:
 					dataTable = new BllLogbookHRD5(fileName);
@@ -743,16 +744,6 @@ namespace IxsaNo
 		#endregion
 
 		#region direct queue
-		public enum QSLState
-		{
-			None,
-			QSLSent,
-			QSLIgnore,
-			QSLPending,
-			Print,
-			WaitPrint
-		}
-
 		public QSLState GetQSLState(DataRowView drv, HamLogDataSet.TBL_LOGBOOKRow logRow)
 		{
 			try
@@ -783,15 +774,6 @@ namespace IxsaNo
 			catch { }
 
 			return QSLState.None;
-		}
-
-		public enum DirectState
-		{
-			None,
-			NoAddress,
-			Print,
-			WaitPrint,
-			Sent
 		}
 
 		public DirectState GetDirectState(HamLogDataSet.TBL_LOGBOOKRow logRow)

@@ -591,7 +591,7 @@ namespace IxsaNo {
                     SelectRows(SelectionMode.FillFromCursor);
                     break;
                 case Command.PrintSelected:
-                    printTemplate = activeTemplate;
+                    printingTemplate = activeTemplate;
                     printMode = PrintModes.PrintSelected;
                     PrintLabel(true);
                     break;
@@ -697,7 +697,7 @@ namespace IxsaNo {
                         r.pf_LabelPerColumn != 1 ||
                         r.pf_LabelPerRow != 1)
                     {
-                        var label = new ToolStripControlHost(new Label() { Text = r.pf_Description });
+                        var label = new ToolStripControlHost(new Label()) { Text = r.pf_Description };
                         label.Tag = r.pf_id;
                         cbTemplate.Items.Add(label);
                     }

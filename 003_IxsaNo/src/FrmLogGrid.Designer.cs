@@ -60,7 +60,6 @@ namespace IxsaNo
             // 
             this.tBL_LOGBOOKBindingSource.DataMember = "TBL_LOGBOOK";
             this.tBL_LOGBOOKBindingSource.DataSource = this.hamLogDataSet;
-            this.tBL_LOGBOOKBindingSource.Sort = "StartTime ASC";
             // 
             // gv_Logbook
             // 

@@ -539,7 +539,7 @@ namespace IxsaNo
         /// grid, whose rows are looked up back to their logbook row by id_Log. Any failure
         /// resolving the row leaves the cell empty instead of throwing.
         /// </summary>
-        private void gv_Logbook_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        internal void gv_Logbook_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             DataGridView gv;
             DataRowView row;
