@@ -1,25 +1,17 @@
 #!/usr/bin/env bash
-# Builds IxsaNo.sln and runs the tests under Mono (net48 xunit console runner).
+# Builds IxsaNo.sln and runs the tests under Mono (net48 xunit console runner), with a display,
+# the PDF printer and the stand-ins of stubs/ (see setup.sh).
 set -u
 cd "$(dirname "$0")"
-
-need=()
-for p in mono-devel xvfb fonts-dejavu-core cups printer-driver-cups-pdf imagemagick poppler-utils; do
-	dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
-done
-if [ ${#need[@]} -gt 0 ] && [ "$(id -u)" = 0 ]; then
-	apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}" || exit 1
-fi
+. ./setup.sh
+ixsano_packages || exit 1
 
 dotnet build IxsaNo.sln -c Debug || exit 1
 
-if [ -z "${DISPLAY:-}" ]; then
-	Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-	xvfb=$!
-	trap 'kill $xvfb 2>/dev/null' EXIT
-	export DISPLAY=:99
-	sleep 1
-fi
+ixsano_printer || exit 1
+ixsano_display
+IXSANO_STUBS=$(mktemp -d) IXSANO_WEB_PORT=${IXSANO_WEB_PORT:-18089} ixsano_stubs || exit 1
+trap ixsano_stop EXIT
 
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all

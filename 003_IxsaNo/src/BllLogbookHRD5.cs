@@ -16,6 +16,9 @@ namespace IxsaNo
         {
             _name = Name;
             Program.WriteLog("BllLogbookHRD5 - new(" + Name + ")");
+            // Mono looks for the native library before the imports' static constructor copies
+            // it, so the copy is made here, before any import is compiled.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(HRDLogbookInterface).TypeHandle);
         }
 
         public override bool CanUpdate()

@@ -18,12 +18,24 @@ namespace IxsaNo
 		private ToolStripButton btnClose;
 		private PrintPreviewControl printPreviewControl1;
 		private double zoom = 0.5;
+		private PrintDocument document;
+		private PrintController controller;
 
 		public PrintPreview(PrintDocument document)
 		{
 			InitializeComponent();
+			// Mono's preview leaves its own print controller on the document; the one it had is
+			// put back on close, so a print after the preview reaches the printer.
+			this.document = document;
+			controller = document.PrintController;
 			printPreviewControl1.Document = document;
 			SetZoom(zoom);
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			document.PrintController = controller;
+			base.OnFormClosed(e);
 		}
 
 		private void SetZoom(double value)

@@ -52,7 +52,14 @@ namespace IxsaNo
 				return;
 			lock (logLock)
 			{
-				Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + text);
+				// LabelDef's finalizer logs too, and at exit the console may already be closed.
+				try
+				{
+					Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + text);
+				}
+				catch (ObjectDisposedException)
+				{
+				}
 			}
 		}
 	}
