@@ -832,8 +832,8 @@ namespace IxsaNo
             FillSheet(sheet, printSelector.listSelected, printSelector.listDirect, out listPrinted, 
                 out nQsl, out nAddr, out nLabel);
             lblQslSelected.Text = nQsl.ToString() + " " + Resources.Resource.str_QslPrinted;
-            lblAddrSelected.Text = nAddr.ToString() + " " + Resources.Resource.str_AddrPrinted;
-            lblFreeLabel.Text = nLabel.ToString() + " " + Resources.Resource.str_LabelFree;
+            lblAddrSelected.Text = String.Format(Resources.Resource.str_AddrPrinted, nAddr);
+            lblFreeLabel.Text = String.Format(Resources.Resource.str_LabelFree, nLabel);
             SetBtnAddQueue2();
             invalidatePrintInfo();
         }

@@ -449,7 +449,7 @@ namespace IxsaNo
             }
             if (iConfirmed == 0)
             {
-                toolTip += Resource.str_NoCountry;
+                toolTip += String.Format(Resource.str_NoCountry, iConfirmed);
             }
             else
             {
