@@ -16,7 +16,7 @@ trap ixsano_stop EXIT
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
 log=$(mktemp)
-mono "$runner" tests/IxsaNo.Tests/bin/Debug/net48/IxsaNo.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
+timeout 1200 mono "$runner" tests/IxsaNo.Tests/bin/Debug/net48/IxsaNo.Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \3 \4/p' "$log" | tail -1 | {
 	read total failed skipped || total=0 failed=0 skipped=0
