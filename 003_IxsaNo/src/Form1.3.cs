@@ -40,7 +40,8 @@ namespace IxsaNo
             if (warning == string.Empty)
             {
                 // Test for new qrz definitions
-                CheckDefinitionFile("http://updates.example/public/ixsano/QRZPATTE.TXT", "qrzp.txt", "QRZPATTE.TXT", "definition file", out newDB, out newPattern);
+                if (CheckDefinitionFile("http://updates.example/public/ixsano/QRZPATTE.TXT", "qrzp.txt", "QRZPATTE.TXT", "definition file", out newDB, out newPattern))
+                    LoadQrzPattern();
                 warning += newDB;
 
                 // Test for new countries database
@@ -96,7 +97,7 @@ namespace IxsaNo
 
             downloaded = HttpUtil.DownloadAllText(Url);
 
-            newHash = getShaHash(downloaded);
+            newHash = getShaHash(downloaded ?? "");
             // Test new definitions
             hashFilename = Path.Combine(dataPath, hashFile);
             if (File.Exists(hashFilename))
@@ -323,6 +324,7 @@ namespace IxsaNo
                 {
                     SetBrowser("IxsaNo local cache", station, aq.Name, aq.Addr1, aq.Addr2, aq.Country);
                     SetLookupInfo(aq);
+                    SetDetailInfo("", "", "", "", "", "");
                     Program.WriteLog("Main form - Local cache");
                 }
                 else
@@ -783,6 +785,8 @@ namespace IxsaNo
                     {
                         // Send also QSL
                         printSelector.SetValue(row.PrimaryKey, PrintSelected.QSL);
+                        updatePrintInfo();
+                        updateWysiwyg();
                     }
                     gv_Logbook.Invalidate();
                     SetBands();
@@ -882,6 +886,7 @@ namespace IxsaNo
         private void cbSkipRows_SelectedIndexChanged(object sender, EventArgs e)
         {
             updatePrintInfo();
+            updateWysiwyg();
         }
 
         private void AddrQueue_RowDeleted(object sender, DataRowChangeEventArgs e)
@@ -894,6 +899,7 @@ namespace IxsaNo
                     SetUpdateResult(nRow.ToString() + " rows updated", false);
                     // Reset Print status
                     updatePrintInfo();
+                    updateWysiwyg();
                 }
                 catch (Exception ex)
                 {

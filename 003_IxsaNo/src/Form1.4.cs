@@ -378,6 +378,13 @@ namespace IxsaNo
         {
             int nQsl, nAddr, nFree;
             HamLogDataSet.TBL_LOGBOOKRow row = frmLogGrid.GetCurrentRow();
+            // Mono places and sizes text on a printer page in Display units 100/72 too large;
+            // points scaled to 1/100 inch are the same units and keep text with lines and clips.
+            if (!printDocument1.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
             switch (printMode)
             {
                 case PrintModes.PrintSelected:
@@ -544,8 +551,9 @@ namespace IxsaNo
 
         private void wysiwygTimer_Tick(object sender, EventArgs e)
         {
-            // Not while a dialog is up: a print job may still be waiting for its confirmation.
-            if (Form.ActiveForm == this && frmWysiwyg.Redraw())
+            // Not while a dialog is up (it disables this form): a print job may still be waiting
+            // for its confirmation.
+            if (CanFocus && frmWysiwyg.Redraw())
                 wysiwygTimer.Stop();
         }
 

@@ -541,6 +541,7 @@ namespace IxsaNo {
                     {
                         SetUpdateResult(ex.Message, true);
                     }
+                    updatePrintInfo();
                     updateWysiwyg();
                     break;
                 case Command.MarkToDirect:
@@ -877,7 +878,7 @@ namespace IxsaNo {
                         if (dr is HamLogDataSet.AddrQueueRow)
                         {
                             var r = dr as HamLogDataSet.AddrQueueRow;
-                            if (Settings.Default.UseCustomFields && dr["id_Log"] != System.DBNull.Value)
+                            if (dr["id_Log"] != System.DBNull.Value)
                             {
                                 var dq = hamLogDataSet.TBL_LOGBOOK.FindByPrimaryKey((dr as HamLogDataSet.AddrQueueRow).id_Log);
                                 if (dq != null)
@@ -887,9 +888,8 @@ namespace IxsaNo {
                                         dq.Custom3 = "DIRECT";
                                         dq.Custom4 = r.Contribution;
                                     }
-                                    // An empty QSLVia gives MANAGER and a filled one gives DIRECT.
-                                    // This step runs only inside the UseCustomFields block above.
-                                    dq.QslSentVia = dq.QSLVia == "" ? "MANAGER" : "DIRECT";
+                                    // A QSO with a QSL manager goes to the manager.
+                                    dq.QslSentVia = dq.QSLVia == "" ? "DIRECT" : "MANAGER";
                                     
                                 }
                             }
@@ -929,6 +929,7 @@ namespace IxsaNo {
             // Runs on every path, including a cancelled dialog, so the print counters always match
             // the selection.
             updatePrintInfo();
+            updateWysiwyg();
             return result;
         }
 

@@ -125,9 +125,11 @@ namespace IxsaNo
                 g.Clear(Color.White);
                 g.DrawRectangle(Pens.Black, 0, 0, bmpDouble.Width - 1, bmpDouble.Height - 1);
 
+                // Mono gives Bounds at the margins' corner; drawn from the bitmap's corner it fits.
+                var bounds = new Rectangle(Point.Empty, _parentForm.printDocument1.DefaultPageSettings.Bounds.Size);
                 var evx = new PrintPageEventArgs(g,
-                                                 _parentForm.printDocument1.DefaultPageSettings.Bounds,
-                                                 _parentForm.printDocument1.DefaultPageSettings.Bounds,
+                                                 bounds,
+                                                 bounds,
                                                  _parentForm.printDocument1.DefaultPageSettings);
 
                 Program.mainForm.SetUpdateResult("Refreshing preview", false);

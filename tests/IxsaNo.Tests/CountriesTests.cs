@@ -17,6 +17,8 @@ namespace IxsaNo.Tests
 		static CountriesTests()
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(CountriesUtils.GetPath("country.bin")));
+			// The main window's tests turn the hrdlog.net look-up on for the whole run.
+			CountriesUtils.EnableHrdlogLookup = false;
 		}
 
 		[Fact]
