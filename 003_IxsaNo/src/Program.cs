@@ -52,12 +52,13 @@ namespace IxsaNo
 				return;
 			lock (logLock)
 			{
-				// LabelDef's finalizer logs too, and at exit the console may already be closed.
+				// LabelDef's finalizer logs too, and at exit the console may already be closed or no
+				// longer writable.
 				try
 				{
 					Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + text);
 				}
-				catch (ObjectDisposedException)
+				catch (Exception)
 				{
 				}
 			}
