@@ -122,7 +122,7 @@ namespace IxsaNo
       SetValue(ref record, r.StartTime.ToString("HHmm"), "time_on");
       SetValue(ref record, r.BandMHz, "band");
       SetValue(ref record, r.Mode, "mode");
-      SetValue(ref record, r.ReportRecv.Trim(), "rst_rcvd");
+      SetValue(ref record, r.IsReportRecvNull() ? "" : r.ReportRecv.Trim(), "rst_rcvd");
       SetValue(ref record, r.ReportSent.Trim(), "rst_sent");
       SetQslData(ref record, r);  
 
