@@ -26,6 +26,9 @@ ixsano_printer() {
 			local ppd=$(ls /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd /usr/share/ppd/cups-pdf/*.ppd 2>/dev/null | head -1)
 			lpadmin -p PDF -E -v cups-pdf:/ -P "$ppd" || return 1
 		fi
+		# Mono gives a paper its kind from its size in 1/100 inch, truncated: A4 at 595 x 842 pt
+		# comes out 826 x 1169, a custom paper, and print formats keep A4 as kind 9.
+		sed -i 's/^\*PaperDimension A4\/A4: "595 842"/*PaperDimension A4\/A4: "595.5 842"/' /etc/cups/ppd/PDF.ppd
 	fi
 	lpoptions -d PDF >/dev/null
 }

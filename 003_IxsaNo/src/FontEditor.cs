@@ -74,8 +74,9 @@ namespace IxsaNo
 
 				if (frm.ShowDialog() == DialogResult.OK && lbFonts.SelectedItem != null)
 				{
-					// A new string instance, so the grid commits it and the layout is reloaded
-					// even when only the font entry changed.
+					// Mono's grid commits only a value unequal to the property's, so the font is
+					// cleared first and the layout is reloaded even when only the font entry changed.
+					context.PropertyDescriptor.SetValue(ppe, "");
 					return string.Copy(((PrintDefDataSet.fontRow)((DataRowView)lbFonts.SelectedItem).Row).name);
 				}
 			}

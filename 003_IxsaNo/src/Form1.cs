@@ -635,7 +635,7 @@ namespace IxsaNo {
                 {
                     MessageBox.Show(ex.Message);
                 }
-                updateComboTemplate();
+                updateComboTemplate(r.pf_Description);
                 updatePrintInfo();
             }
         }

@@ -402,7 +402,11 @@ namespace IxsaNo
         private void btnMeasure_Click(object sender, EventArgs e)
         {
             if (this.printDialog1.ShowDialog() == DialogResult.OK)
+            {
+                // Mono sizes the printed page from DefaultPageSettings, not from QueryPageSettings.
+                this.printDocument1.DefaultPageSettings = this.GetPageSettings();
                 this.printDocument1.Print();
+            }
         }
 
         /// <summary>
@@ -416,6 +420,13 @@ namespace IxsaNo
 
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono places and sizes text on a printer page in Display units 100/72 too large;
+            // points scaled to 1/100 inch are the same units and keep text with lines.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            e.Graphics.ScaleTransform(0.72f, 0.72f);
+            // Mono leaves PageBounds in portrait on a landscape page.
+            if (e.PageSettings.Landscape && e.PageBounds.Width < e.PageBounds.Height)
+                e = new PrintPageEventArgs(e.Graphics, e.MarginBounds, new Rectangle(0, 0, e.PageBounds.Height, e.PageBounds.Width), e.PageSettings);
             e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds.Left, e.MarginBounds.Top, e.MarginBounds.Right - e.MarginBounds.Left, e.MarginBounds.Bottom - e.MarginBounds.Top);
 
             int midY = (e.MarginBounds.Top + e.MarginBounds.Bottom) / 2;
@@ -500,14 +511,15 @@ namespace IxsaNo
 
         /// <summary>
         /// Draws the text rotated -90 degrees, reading bottom to top, starting at (x, y).
-        /// ResetTransform clears every transform, including any that was set before the call.
+        /// The transform set before the call is restored afterwards.
         /// </summary>
         private void DrawRotateString(Graphics g, String txt, Font font, int x, int y)
         {
+            System.Drawing.Drawing2D.GraphicsState state = g.Save();
             g.TranslateTransform(x, y);
             g.RotateTransform(-90);
             g.DrawString(txt, font, Brushes.Black, 0, 0);
-            g.ResetTransform();
+            g.Restore(state);
         }
 
         #endregion

@@ -200,7 +200,8 @@ namespace IxsaNo
 			// box with both diagonals and the item value.
 			if (_visible && System.IO.File.Exists(_text))
 			{
-				Image img = Image.FromFile(_text);
+				// libgdiplus opens the file itself, out of reach of MONO_IOMAP, so it needs '/'.
+				Image img = Image.FromFile(_text.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
 				Bitmap bm = this.AdjustImage(img, _location.Width, _location.Height, _text);
 				g.DrawImage(bm, _location.Left, _location.Top, _location.Width, _location.Height);
