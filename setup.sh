@@ -8,7 +8,7 @@
 
 ixsano_packages() {
 	local need=() p
-	for p in mono-devel xvfb fonts-dejavu-core cups printer-driver-cups-pdf imagemagick poppler-utils python3 openssl gcc make xdotool; do
+	for p in mono-devel xvfb fonts-dejavu-core cups printer-driver-cups-pdf imagemagick poppler-utils python3 openssl gcc make xdotool xdg-utils; do
 		dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 	done
 	if [ ${#need[@]} -gt 0 ] && [ "$(id -u)" = 0 ]; then

@@ -641,12 +641,12 @@ namespace IxsaNo
         {
             ToolStripMenuItem i = sender as ToolStripMenuItem;
             if (i != null)
-                System.Diagnostics.Process.Start(i.Tag.ToString());
+                Program.OpenUrl(i.Tag.ToString());
         }
 
         private void ixsaNoForumToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.hamlabel.example/hub.php?id=2001");
+            Program.OpenUrl("http://www.hamlabel.example/hub.php?id=2001");
         }
 
 		enum ViewModes

@@ -635,12 +635,12 @@ namespace IxsaNo
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Process.Start(GetQrzUrl(GetCurrentStation()));
+            Program.OpenUrl(GetQrzUrl(GetCurrentStation()));
         }
 
         private void openWithHRDLOGnetToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.hrdlog.net/ViewLogbook.aspx?user=" + GetCurrentStation());
+            Program.OpenUrl("http://www.hrdlog.net/ViewLogbook.aspx?user=" + GetCurrentStation());
         }
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
@@ -671,7 +671,7 @@ namespace IxsaNo
 
         private void openWithEQSLToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.eqsl.cc/Member.cfm?" + GetCurrentStation());
+            Program.OpenUrl("http://www.eqsl.cc/Member.cfm?" + GetCurrentStation());
         }
 
         private void sendQSLToolStripMenuItem_Click(object sender, EventArgs e)

@@ -597,10 +597,10 @@ namespace IxsaNo {
                     PrintLabel(true);
                     break;
                 case Command.ArrlWeb:
-                    Process.Start("http://www.arrl.org/logbook-of-the-world");
+                    Program.OpenUrl("http://www.arrl.org/logbook-of-the-world");
                     break;
                 case Command.eQslWeb:
-                    Process.Start("http://www.eqsl.cc");
+                    Program.OpenUrl("http://www.eqsl.cc");
                     break;
                 default:
                     // Reaching this throws, so each new Command value needs a case here.

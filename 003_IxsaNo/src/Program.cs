@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using HrdlCountries;
@@ -40,6 +42,22 @@ namespace IxsaNo
 				f.ExceptionMessage = e.Exception.Message;
 				if (f.ShowDialog(mainForm) == DialogResult.Abort)
 					Application.Exit();
+			}
+		}
+
+		/// <summary>
+		/// Opens a web page with the system's URL handler; Mono on Linux finds none through the
+		/// shell, so xdg-open is asked there.
+		/// </summary>
+		public static void OpenUrl(string url)
+		{
+			try
+			{
+				Process.Start(url);
+			}
+			catch (Win32Exception)
+			{
+				Process.Start("xdg-open", "\"" + url + "\"");
 			}
 		}
 
