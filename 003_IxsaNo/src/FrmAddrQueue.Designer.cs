@@ -62,6 +62,7 @@ namespace IxsaNo
             // 
             // gvAddress
             // 
+            this.gvAddress.AllowUserToAddRows = false;
             this.gvAddress.AutoGenerateColumns = false;
             this.gvAddress.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gvAddress.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
