@@ -25,14 +25,15 @@ namespace IxsaNo
 
         // make a backup
         if (File.Exists(fileName)) {
-          // Backup goes beside the original as name_yyyyMMddHHmm.ADI; File.Copy does not
-          // overwrite, so a second save within the same minute fails.
+          // Backup goes beside the original as name_yyyyMMddHHmm.ADI; a second save within the
+          // same minute keeps the backup the first one made.
           backupFilePath = Path.Combine(Path.GetPathRoot(fileName),
                                         Path.Combine(Path.GetDirectoryName(fileName),
                                                      Path.GetFileNameWithoutExtension(fileName) +
                                                      "_" + DateTime.Now.ToString("yyyyMMddHHmm") +
                                                      ".ADI"));
-          File.Copy(fileName, backupFilePath);
+          if (!File.Exists(backupFilePath))
+            File.Copy(fileName, backupFilePath);
         }
 
         // One enumerator feeds both loops: the backup pass consumes rows matched to existing
