@@ -56,24 +56,37 @@ namespace IxsaNo.Log4OmServiceReference {
                 base(new System.ServiceModel.WSHttpBinding(System.ServiceModel.SecurityMode.None), new System.ServiceModel.EndpointAddress("http://localhost:8080/log4om")) {
         }
         
+        // Mono's client loses or delays the reply when a call runs under the Windows Forms
+        // synchronization context, so each call runs without it.
+        private T Call<T>(System.Func<T> call) {
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return call();
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+        
         public bool ConnectionTest() {
-            return base.Channel.ConnectionTest();
+            return Call(() => base.Channel.ConnectionTest());
         }
         
         public IxsaNo.Log4OmServiceReference.Log GetQslList(string qslSent, string qslSentVia, int start, int count) {
-            return base.Channel.GetQslList(qslSent, qslSentVia, start, count);
+            return Call(() => base.Channel.GetQslList(qslSent, qslSentVia, start, count));
         }
         
         public string GetQslAdif(string qslSent, string qslSentVia, int start, int count) {
-            return base.Channel.GetQslAdif(qslSent, qslSentVia, start, count);
+            return Call(() => base.Channel.GetQslAdif(qslSent, qslSentVia, start, count));
         }
         
         public bool UpdateQSO(string adif) {
-            return base.Channel.UpdateQSO(adif);
+            return Call(() => base.Channel.UpdateQSO(adif));
         }
         
         public bool EditQSO(long qsoId) {
-            return base.Channel.EditQSO(qsoId);
+            return Call(() => base.Channel.EditQSO(qsoId));
         }
     }
 }
