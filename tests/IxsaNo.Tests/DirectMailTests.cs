@@ -27,7 +27,7 @@ namespace IxsaNo.Tests
 
         public DirectMailTests()
         {
-            File.WriteAllText(HrdlCountries.CountriesUtils.GetPath("UPDATE.TXT"), "");
+            Ui.NoUpdateCheck();
             Settings["EnableHrdlog"] = true;
             Settings["QrzDisk"] = Settings["QrzXML"] = Settings["QrzHTTP"] = false;
             Settings["MyStation"] = "IZ2XYZ";

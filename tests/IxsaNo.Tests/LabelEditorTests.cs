@@ -18,7 +18,7 @@ namespace IxsaNo.Tests
 
         static Form1 Start()
         {
-            File.WriteAllText(HrdlCountries.CountriesUtils.GetPath("UPDATE.TXT"), "");
+            Ui.NoUpdateCheck();
             var form = new Form1();
             form.Show();
             Ui.Pump();

@@ -15,7 +15,7 @@ namespace IxsaNo.Tests
     {
         static Form1 Open(string source)
         {
-            File.WriteAllText(HrdlCountries.CountriesUtils.GetPath("UPDATE.TXT"), "");
+            Ui.NoUpdateCheck();
             var form = new Form1();
             form.Show();
             Ui.Pump();

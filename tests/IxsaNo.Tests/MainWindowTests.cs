@@ -15,8 +15,7 @@ namespace IxsaNo.Tests
         [Fact]
         public void StartsAndOpensAdifLogbook()
         {
-            // A fresh UPDATE.TXT keeps the start-up update check (and its questions) away.
-            File.WriteAllText(HrdlCountries.CountriesUtils.GetPath("UPDATE.TXT"), "");
+            Ui.NoUpdateCheck();
             var form = new Form1();
             try
             {

@@ -31,7 +31,7 @@ namespace IxsaNo.Tests
 
         static Form1 Open(string adif)
         {
-            File.WriteAllText(HrdlCountries.CountriesUtils.GetPath("UPDATE.TXT"), "");
+            Ui.NoUpdateCheck();
             var form = new Form1();
             form.Show();
             Ui.Pump();

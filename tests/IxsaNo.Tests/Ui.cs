@@ -1,3 +1,4 @@
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,6 +21,17 @@ namespace IxsaNo.Tests
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, All).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// A fresh UPDATE.TXT in the data folder keeps the start-up update check (and its
+        /// questions) away.
+        /// </summary>
+        public static void NoUpdateCheck()
+        {
+            string path = HrdlCountries.CountriesUtils.GetPath("UPDATE.TXT");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, "");
         }
 
         public static void Pump()

@@ -63,8 +63,7 @@ namespace IxsaNo.Tests
 
         static Form1 Open()
         {
-            // A fresh UPDATE.TXT keeps the start-up update check away.
-            File.WriteAllText(CountriesUtils.GetPath("UPDATE.TXT"), "");
+            Ui.NoUpdateCheck();
             var form = new Form1();
             form.Show();
             string adif = Path.Combine(Path.GetTempPath(), "IxsaNoViews.adi");
@@ -177,7 +176,7 @@ namespace IxsaNo.Tests
                 SetSetting("RecentLogFile", Path.Combine(Path.GetTempPath(), "IxsaNoViews.adi"));
                 form.Close();
                 Settings.GetType().GetMethod("Reload").Invoke(Settings, null);
-                File.WriteAllText(CountriesUtils.GetPath("UPDATE.TXT"), "");
+                Ui.NoUpdateCheck();
                 again = new Form1();
                 again.Show();
                 Assert.Equal(new[] { "JA1AAA" }, Shown(again));
