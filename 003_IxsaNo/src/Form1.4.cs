@@ -325,20 +325,10 @@ namespace IxsaNo
         {
             int nQsl, nAddr, nFree;
             if (cbTemplate.SelectedItem != null)
-                SetPageSettings(FindPrintFormat((int)((ToolStripItem)cbTemplate.SelectedItem).Tag));
+                SetPageSettings(hamLogDataSet.PrintFormat.FindBypf_id((int)((ToolStripItem)cbTemplate.SelectedItem).Tag));
             InitPrint(activeTemplate);
             FillSheet(sheet, printSelector.listSelected, printSelector.listDirect, out listPrinted, out nQsl, out nAddr, out nFree);
             return new PrintPage(PrintModes.PrintSelected, activeTemplate, sheet, labelDefs, skipRows);
-        }
-
-        HamLogDataSet.PrintFormatRow FindPrintFormat(int pf_id)
-        {
-            foreach (HamLogDataSet.PrintFormatRow r in hamLogDataSet.PrintFormat.Rows)
-            {
-                if (r.pf_id == pf_id)
-                    return r;
-            }
-            throw new Exception("Print format " + pf_id.ToString() + " not found");
         }
 
         /// <summary>
@@ -358,7 +348,7 @@ namespace IxsaNo
 
         TTemplate LoadTemplate(int pf_id)
         {
-            HamLogDataSet.PrintFormatRow r = FindPrintFormat(pf_id);
+            HamLogDataSet.PrintFormatRow r = hamLogDataSet.PrintFormat.FindBypf_id(pf_id);
             SetPageSettings(r);
             return new TTemplate(r.pf_EnableMultipleQSO, r.pf_LabelPerColumn, r.pf_LabelPerRow,
                 r.pf_MarginBottom, r.pf_MarginLeft, r.pf_MarginRight, r.pf_MarginTop, r.pf_Optimization,
