@@ -25,9 +25,12 @@ namespace IxsaNo
 		{
 			InitializeComponent();
 			// Mono's preview leaves its own print controller on the document; the one it had is
-			// put back on close, so a print after the preview reaches the printer.
+			// put back on close, so a print after the preview reaches the printer. Mono's preview
+			// keeps a status-dialog controller that the printer dialog left on the document and
+			// prints with it, so it starts without one and puts its own preview controller in.
 			this.document = document;
 			controller = document.PrintController;
+			document.PrintController = null;
 			printPreviewControl1.Document = document;
 			SetZoom(zoom);
 		}

@@ -130,6 +130,47 @@ namespace IxsaNo.Tests
             }
         }
 
+        static int PrintJobs()
+        {
+            var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { UseShellExecute = false, RedirectStandardOutput = true });
+            string jobs = lpstat.StandardOutput.ReadToEnd();
+            lpstat.WaitForExit();
+            return jobs.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
+
+        [Fact]
+        public void PreviewAfterThePrinterDialogShowsTheSheetAndPrintsNothing()
+        {
+            var form = Open(Copy("sample.adi"));
+            try
+            {
+                Ui.Call(form, "Form_Command", form, new CommandEventArgs((int)Command.MarkToQSL, 1));
+                typeof(Form1).GetField("printingTemplate", Member).SetValue(form, Ui.Call(form, "LoadActiveTemplate"));
+                typeof(Form1).GetField("printMode", Member).SetValue(form, PrintModes.PrintSelected);
+                // The controller that Mono's printer dialog leaves on the document after OK.
+                var document = (PrintDocument)Ui.Get(form, "printDocument1");
+                var dialogController = new System.Windows.Forms.PrintControllerWithStatusDialog(document.PrintController);
+                document.PrintController = dialogController;
+                int jobs = PrintJobs();
+
+                var preview = new PrintPreview(document);
+                preview.Show();
+                Ui.Pump();
+                var control = preview.Controls.OfType<System.Windows.Forms.PrintPreviewControl>().Single();
+                var pages = (PreviewPageInfo[])typeof(System.Windows.Forms.PrintPreviewControl).GetField("page_infos", Member).GetValue(control);
+                preview.Close();
+
+                Assert.Single(pages);
+                Assert.Equal(new[] { 1 }, Keys((List<DataRow>)Ui.Get(form, "listPrinted")));
+                Assert.Equal(jobs, PrintJobs());
+                Assert.Same(dialogController, document.PrintController);
+            }
+            finally
+            {
+                Close(form);
+            }
+        }
+
         [Fact]
         public void ConfirmedPrintAndNeverSendWrittenBackWithBackupAndAppendedQsosAtTheEnd()
         {
