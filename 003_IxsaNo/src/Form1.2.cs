@@ -546,6 +546,9 @@ namespace IxsaNo
 							// The values are copied into a new row of the main table, because a
 							// row cannot belong to two DataTables.
 							nr.ItemArray = r.ItemArray;
+							// The key is the row's position, as in the file saved from the table:
+							// the import also numbered the duplicates left out here.
+							nr.PrimaryKey = hamLogDataSet.TBL_LOGBOOK.Count + 1;
 							hamLogDataSet.TBL_LOGBOOK.AddTBL_LOGBOOKRow(nr);
 						}
 						else

@@ -130,6 +130,44 @@ namespace IxsaNo.Tests
             }
         }
 
+        [Fact]
+        public void SelectionOfQsosAppendedBesideDuplicatesComesBackOnTheSameQsos()
+        {
+            string file = Copy("sample.adi");
+            var form = Open(file);
+            // OK on "Added: 2 - Dupe: 2".
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    f.DialogResult = System.Windows.Forms.DialogResult.OK;
+            };
+            try
+            {
+                timer.Start();
+                // File > Append of append.adi, whose first and third QSO are already in the logbook.
+                Ui.Call(form, "OpenLogbook", Path.Combine(Data, "append.adi"), false, true);
+                timer.Stop();
+                Func<IEnumerable<int>, IEnumerable<string>> qsos = keys => keys.Select(k => Log(form).FindByPrimaryKey(k)).Select(r => r.Station + " " + r.StartTime.ToString("yyyyMMddHHmm"));
+                var appended = Log(form).Where(r => r.RowState == DataRowState.Added).Select(r => r.PrimaryKey).ToList();
+                Assert.Equal(new[] { "VK2AB 202404020500", "IK2ABC 202404051100" }, qsos(appended));
+                foreach (int pk in appended)
+                    Ui.Call(form, "Form_Command", form, new CommandEventArgs((int)Command.MarkToQSL, pk));
+                Ui.Call(form, "UpdateTableAdapters");
+                Ui.Call(form, "saveToolStripMenuItem_Click", form, EventArgs.Empty);
+
+                // File > Open of the saved file, restoring the selection saved as it opens.
+                Ui.Call(form, "OpenLogbook", file, true, false);
+                Assert.Equal(14, Log(form).Count);
+                Assert.Equal(new[] { "VK2AB 202404020500", "IK2ABC 202404051100" }, qsos(((PrintSelector)Ui.Get(form, "printSelector")).listSelected.OrderBy(k => k)));
+            }
+            finally
+            {
+                timer.Dispose();
+                Close(form);
+            }
+        }
+
         static int PrintJobs()
         {
             var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { UseShellExecute = false, RedirectStandardOutput = true });
