@@ -2,7 +2,7 @@
 # Sourced by test.sh and start.sh: what IxsaNo needs around it on this machine.
 # ixsano_packages  installs the missing Debian packages (when run as root)
 # ixsano_printer   the CUPS queue PDF on cups-pdf as the default printer (pages land in ~/PDF/)
-# ixsano_display   Xvfb when no DISPLAY is set
+# ixsano_display   Xvfb when no DISPLAY is set, and the desktop folder (Debug > Save logbook as XML)
 # ixsano_stubs     the stand-ins of stubs/ (web services, Log4OM, HRD logbook), their data copied
 #                  once into $IXSANO_STUBS; the program then runs with http_proxy set
 
@@ -42,6 +42,7 @@ ixsano_display() {
 		export DISPLAY=:$n
 		sleep 1
 	fi
+	mkdir -p "$HOME/Desktop"
 }
 
 ixsano_stubs() {

@@ -96,7 +96,7 @@ namespace IxsaNo.Tests
                 form.Show();
                 // pattern, countries and unique calls offered, then the result
                 Assert.Equal(4, texts.Count);
-                Assert.Contains("updated", texts[3]);
+                Assert.Contains("up to date", texts[3]);
                 Assert.True(File.Exists(CountriesUtils.GetPath("UPDATE.TXT")));
                 Assert.Equal(File.ReadAllText(CountriesUtils.GetPath("QRZPATTE.TXT")), Ui.Get(form, "QrzPattern"));
                 Assert.Contains("(?<addr1>", (string)Ui.Get(form, "QrzPattern"));
