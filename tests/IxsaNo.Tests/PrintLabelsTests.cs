@@ -135,16 +135,10 @@ namespace IxsaNo.Tests
         {
             string file = Copy("sample.adi");
             var form = Open(file);
-            // OK on "Added: 2 - Dupe: 2".
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    f.DialogResult = System.Windows.Forms.DialogResult.OK;
-            };
+            // Closes "Added: 2 - Dupe: 2".
+            var timer = Ui.Answer(new List<string>());
             try
             {
-                timer.Start();
                 // File > Append of append.adi, whose first and third QSO are already in the logbook.
                 Ui.Call(form, "OpenLogbook", Path.Combine(Data, "append.adi"), false, true);
                 timer.Stop();

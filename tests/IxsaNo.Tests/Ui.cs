@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,6 +34,25 @@ namespace IxsaNo.Tests
             string path = HrdlCountries.CountriesUtils.GetPath("UPDATE.TXT");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllText(path, "");
+        }
+
+        /// <summary>
+        /// Answers every message box with Yes (or OK) and keeps its text.
+        /// </summary>
+        public static System.Windows.Forms.Timer Answer(List<string> texts)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.GetType().Name == "MessageBoxForm" && !f.IsDisposed && f.DialogResult == DialogResult.None)
+                    {
+                        texts.Add((string)Get(f, "msgbox_text"));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static void Pump()

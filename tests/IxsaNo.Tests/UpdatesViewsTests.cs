@@ -42,25 +42,6 @@ namespace IxsaNo.Tests
             Settings.GetType().GetProperty(name).SetValue(Settings, value, null);
         }
 
-        /// <summary>
-        /// Answers every message box with Yes (or OK) and keeps its text.
-        /// </summary>
-        static Timer Answer(List<string> texts)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.GetType().Name == "MessageBoxForm" && !f.IsDisposed && f.DialogResult == DialogResult.None)
-                    {
-                        texts.Add((string)Ui.Get(f, "msgbox_text"));
-                        f.DialogResult = DialogResult.Yes;
-                    }
-            };
-            timer.Start();
-            return timer;
-        }
-
         static Form1 Open()
         {
             Ui.NoUpdateCheck();
@@ -89,7 +70,7 @@ namespace IxsaNo.Tests
             foreach (string name in new[] { "UPDATE.TXT", "qrzp.txt", "cf.txt", "scl.txt", "QRZPATTE.TXT" })
                 File.Delete(CountriesUtils.GetPath(name));
             var texts = new List<string>();
-            var timer = Answer(texts);
+            var timer = Ui.Answer(texts);
             var form = new Form1();
             try
             {
