@@ -26,14 +26,13 @@ namespace IxsaNo
         // make a backup
         if (File.Exists(fileName)) {
           // Backup goes beside the original as name_yyyyMMddHHmm.ADI; a second save within the
-          // same minute keeps the backup the first one made.
+          // same minute replaces that minute's backup with the file as the first save left it.
           backupFilePath = Path.Combine(Path.GetPathRoot(fileName),
                                         Path.Combine(Path.GetDirectoryName(fileName),
                                                      Path.GetFileNameWithoutExtension(fileName) +
                                                      "_" + DateTime.Now.ToString("yyyyMMddHHmm") +
                                                      ".ADI"));
-          if (!File.Exists(backupFilePath))
-            File.Copy(fileName, backupFilePath);
+          File.Copy(fileName, backupFilePath, true);
         }
 
         // One enumerator feeds both loops: the backup pass consumes rows matched to existing
@@ -78,7 +77,7 @@ namespace IxsaNo
                     SetQslData(ref record, dr);
                   }
                 } else {
-                  // record not found: original log file isn't updated!
+                  // record not found: original log file is put back from the backup below
                   throw new Exception();
                 }
                 outputFile.WriteLine(record);
@@ -99,6 +98,12 @@ namespace IxsaNo
               outputFile.WriteLine(record);
             }
           }
+        }
+        catch {
+            // The writer has already emptied the file: the backup is copied back over it.
+            outputFile.Close();
+            if (!string.IsNullOrEmpty(backupFilePath)) File.Copy(backupFilePath, fileName, true);
+            throw;
         }
         finally {
             outputFile.Close();

@@ -276,7 +276,7 @@ namespace IxsaNo
                         Application.OnThreadException(e);
                     }
                 }
-
+                serviceClient.Close();
             }
             return r;
         }
@@ -300,6 +300,7 @@ namespace IxsaNo
             {
                 Log4OmServiceReference.WCFServiceClient serviceClient = new Log4OmServiceReference.WCFServiceClient();
                 serviceClient.EditQSO(qsoId);
+                serviceClient.Close();
             }
         }
     }

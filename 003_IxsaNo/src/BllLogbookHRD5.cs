@@ -176,11 +176,11 @@ namespace IxsaNo
                         tblRow.QSLRecvDate = ParseDateTime(row, "QSLRDATE");
                         tblRow.QSLSentDate = ParseDateTime(row, "QSLSDATE");
                         s = ParseString(row, "QSL_RCVD");
-                        // Only the first letter of the status is kept. An empty string would throw
-                        // here, and that row would be counted as an error.
-                        tblRow.QSLRecv = (s == null) ? "" : s.Substring(0, 1);
+                        // Only the first letter of the status is kept; a missing or empty status
+                        // gives "".
+                        tblRow.QSLRecv = string.IsNullOrEmpty(s) ? "" : s.Substring(0, 1);
                         s = ParseString(row, "QSL_SENT");
-                        tblRow.QSLSent = (s == null) ? "" : s.Substring(0, 1);
+                        tblRow.QSLSent = string.IsNullOrEmpty(s) ? "" : s.Substring(0, 1);
                         tblRow.Custom3 = ParseString(row, "USER_DEFINED_2");
                         tblRow.Custom4 = ParseString(row, "USER_DEFINED_3");
                         s = ParseString(row, "QSL_SENT_VIA");
@@ -319,13 +319,12 @@ namespace IxsaNo
         /// </summary>
         private DateTime ParseEndTime(DataRow row, DateTime startTime, string field)
         {
-            // If the column is missing, the end time equals the start time.
+            // If the column is missing or its time cannot be parsed, the end time equals the start
+            // time.
             DateTime dt = startTime;
             if (row.Table.Columns.Contains(field))
             {
                 string sdt = row[field].ToString();
-                // When parsing fails, TryParseExact leaves dt at DateTime.MinValue, and that value
-                // is returned instead of the start time.
                 if (DateTime.TryParseExact(sdt, @"HH\:mm\:ss", null, System.Globalization.DateTimeStyles.None, out dt))
                 {
                     if (dt.TimeOfDay >= startTime.TimeOfDay)
@@ -340,6 +339,7 @@ namespace IxsaNo
                 else
                 {
                     Program.WriteLog("Unable to parse time " + sdt);
+                    dt = startTime;
                 }
             }
             return dt;
@@ -423,6 +423,7 @@ namespace IxsaNo
                             Application.OnThreadException(e);
                         }
                     }
+                    HRDLogbookInterface.Disconnect();
                 }
                 else
                 {

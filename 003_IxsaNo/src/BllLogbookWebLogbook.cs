@@ -35,7 +35,7 @@ namespace IxsaNo
                 // key, so both ends must normalise in the same way.
                 string s = string.Format("{0},{1},{2}", row.Station.ToUpper(), row.BandMHz.ToLower(), row.QsoKey);
                 s = Crypto.ShaHash.getShaHash(s);
-                string r = HttpUtil.DownloadAllText(string.Format("{0}{1}key={2}&qslvia={3}&qsl_sent_via={4}&code={5}&hcode={6}", callback, h, row.QsoKey, row.QSLVia, row.QslSentVia, o, s));
+                string r = HttpUtil.DownloadAllText(string.Format("{0}{1}key={2}&qslvia={3}&qsl_sent_via={4}&code={5}&hcode={6}", callback, h, row.QsoKey, HttpUtility.UrlEncode(row.QSLVia), HttpUtility.UrlEncode(row.QslSentVia), o, s));
                 Program.WriteLog("WebLogbook - Printed return " + r);
             }
         }
@@ -78,8 +78,8 @@ namespace IxsaNo
                     {
                         HamLogDataSet.TBL_LOGBOOKRow row = (HamLogDataSet.TBL_LOGBOOKRow)dataTable.NewRow();
                         ai.ImportAdif(row, line);
-                        // The key is only searched for in the line holding the end tag.
-                        row.QsoKey = AdifImport.Extract(tmp, "app_hrdl_id");
+                        // The key is searched for in the whole record, whichever line holds it.
+                        row.QsoKey = AdifImport.Extract(line, "app_hrdl_id");
                         dataTable.Rows.Add(row);
                         line = "";
                         count++;

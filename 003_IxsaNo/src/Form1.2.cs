@@ -506,9 +506,10 @@ namespace IxsaNo
 					dataTable = new BllLogbookLog4OM(fileName);
 					break;
 				// An unknown data type clears FileName before throwing, so the form does not keep
-				// pointing at a file it could not read.
+				// pointing at a file it could not read; the loaded log stays usable.
 				default:
 					this.FileName = "";
+					EnableLogbookControls(hamLogDataSet.TBL_LOGBOOK.Count > 0);
 					throw new Exception("Data type not implemented");
 			}
 			frmLogGrid.BeginUpdate();

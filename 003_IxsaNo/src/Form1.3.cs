@@ -719,6 +719,7 @@ namespace IxsaNo
                 {
                     im = System.Drawing.Image.FromFile(s);
                     frmInfo.SetImage(new Bitmap(im, 100, 100));
+                    im.Dispose();
                 }
             }
 

@@ -117,8 +117,8 @@ namespace IxsaNo
                 mnuDirectTwoAddresses.Checked = active && _parentForm.activeTemplate.Optimization == "M";
 
                 // The page is drawn at full page size into bmpDouble through g, never straight
-                // into bmp. Paint only ever reads copies taken on the UI thread, so it never
-                // touches the bitmap the worker is drawing on.
+                // into bmp. Paint only ever reads copies taken on the UI thread, each while the
+                // worker holds no lock on g, so it never touches the bitmap as it is drawn on.
                 bmpDouble = new Bitmap(_parentForm.printDocument1.DefaultPageSettings.Bounds.Width,
                                        _parentForm.printDocument1.DefaultPageSettings.Bounds.Height);
                 g = Graphics.FromImage(bmpDouble);
@@ -165,7 +165,11 @@ namespace IxsaNo
         {
             // Snapshot of the page as drawn so far, so a partly rendered page can be shown while
             // the worker keeps drawing.
-            bmp = new Bitmap(bmpDouble);
+            lock (g)
+            {
+                bmp.Dispose();
+                bmp = new Bitmap(bmpDouble);
+            }
             pnPreview.Invalidate();
             pnPreview.BackColor = Color.Transparent;
         }
@@ -183,6 +187,7 @@ namespace IxsaNo
             // The final image is copied before bmpDouble and g are released. The sheet is kept
             // after print is dropped because clicks and SetCallsign hit-test against its label
             // clips.
+            bmp.Dispose();
             bmp = new Bitmap(bmpDouble);
             bmpDouble.Dispose();
             bmpDouble = null;

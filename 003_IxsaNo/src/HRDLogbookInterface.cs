@@ -64,6 +64,7 @@ class HRDLogbookInterface
                     throw new Exception("Is HRD Logbook installed ?");
 
                 hrdInstallationPath = Path.Combine((string)rk.GetValue("Path"), "HRDLogbookInterface.dll");
+                rk.Close();
 
                 // An existing local copy is never overwritten, even if the installed one is newer.
                 if (File.Exists(hrdInstallationPath) &&

@@ -21,12 +21,14 @@ namespace IxsaNo
 			if (ppe != null)
 			{
 				// Return the new value - of the path.
-				FrmImgPathEd frm = new FrmImgPathEd(ppe.GetLabelDef());
-				frm.SelectedPath = value.ToString();
-				if (frm.ShowDialog() == DialogResult.OK)
+				using (FrmImgPathEd frm = new FrmImgPathEd(ppe.GetLabelDef()))
 				{
-					path = frm.SelectedPath;
-					return path;
+					frm.SelectedPath = value.ToString();
+					if (frm.ShowDialog() == DialogResult.OK)
+					{
+						path = frm.SelectedPath;
+						return path;
+					}
 				}
 			}
 			return value;

@@ -316,6 +316,7 @@ namespace IxsaNo
             frm.ShowDialog(this);
             // The path is replaced with the editor's FileName whatever the dialog result.
             label.Text = frm.FileName;
+            frm.Dispose();
         }
 
         private void BtnPath_Click(object sender, EventArgs e)

@@ -54,6 +54,7 @@ namespace IxsaNo
         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
       }
       g.DrawRectangle(pen, Rectangle.Round(_location));
+      if (selected == false) pen.Dispose();
     }
     #endregion
 

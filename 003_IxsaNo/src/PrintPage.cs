@@ -93,6 +93,8 @@ namespace IxsaNo
 
             for (nRow = 0; nRow < this.printTemplate.LabelPerColumn; nRow++)
             {
+                // A preview copies the page between rows, so each row is drawn under a lock.
+                lock (e.Graphics)
                 for (nCol = 0; nCol < this.printTemplate.LabelPerRow; nCol++)
                 {
                     if (_sheet.labels[nRow, nCol] != null)
@@ -154,7 +156,8 @@ namespace IxsaNo
                                     // Setting Clip here replaces any earlier clip on the Graphics,
                                     // then it is narrowed to the first cell, so the text cannot
                                     // spill beyond it.
-                                    e.Graphics.Clip = new Region(new RectangleF(x0, y0, dwCell, printFontDefault.GetHeight()));
+                                    using (Region clip = new Region(new RectangleF(x0, y0, dwCell, printFontDefault.GetHeight())))
+                                        e.Graphics.Clip = clip;
                                     e.Graphics.IntersectClip(new RectangleF((float)e.MarginBounds.Left, (float)e.MarginBounds.Top + (float)(sumSkipRows * dhCell), dwCell, dhCell));
                                     e.Graphics.DrawString(debugLine, printFontDefault, Brushes.Black, x0, y0);
                                 }
@@ -167,6 +170,7 @@ namespace IxsaNo
                 if (backgroundWorker != null)
                     backgroundWorker.ReportProgress(nRow);
             }
+            printFontDefault.Dispose();
         }
 
         /// <summary>

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using ZalvoVan;
 using Xunit;
 
@@ -39,14 +42,22 @@ namespace IxsaNo.Tests
             // The program never overwrites its copy of the library; the one of this run's stand-in
             // (found through the registry entry by the program's static constructor) is wanted.
             File.Delete(Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "HRDLogbookInterface.dll"));
+            // A record the program cannot read goes to the error dialog, whose text is kept here.
+            var errors = new List<string>();
+            ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.Message);
+            Application.ThreadException += onError;
             var form = Open("hrd5://localhost:7826/MyLogbook");
             try
             {
                 var t = ((HamLogDataSet)Ui.Get(form, "hamLogDataSet")).TBL_LOGBOOK;
-                Assert.Equal(8, t.Count);
+                Assert.Empty(errors);
+                Assert.Equal(9, t.Count);
                 var r = t.FindByPrimaryKey(4);
                 Assert.Equal(new object[] { "JA1ZQX", new DateTime(2024, 3, 15, 23, 50, 0), new DateTime(2024, 3, 16, 0, 5, 0), "15m", "FT8", "BUREAU", "N0IXS" },
                     new object[] { r.Station, r.StartTime, r.EndTime, r.BandMHz, r.Mode, r.QslSentVia, r.MyCallsign });
+                // OE3ZQX has neither a received status nor an end time.
+                r = t.FindByPrimaryKey(9);
+                Assert.Equal(new object[] { "OE3ZQX", "", new DateTime(2024, 5, 19, 16, 0, 0) }, new object[] { r.Station, r.QSLRecv, r.EndTime });
 
                 r = t.FindByPrimaryKey(2);
                 string remark = PrintedAndSaved(form, r);
@@ -58,6 +69,7 @@ namespace IxsaNo.Tests
             }
             finally
             {
+                Application.ThreadException -= onError;
                 form.Dispose();
             }
         }
@@ -94,7 +106,7 @@ namespace IxsaNo.Tests
             // would pass on is given to FillFromHtml here.
             const string url = "http://weblog.example/logbook?user=IZ2WEB";
             string page = "<html><body>\n<h1>Logbook</h1>\n<!--\n#IXSANO: 1\n#callback http://weblog.example/qslprinted?user=IZ2WEB\n" +
-                "<ADIF_VER:5>3.1.0<EOH>\n<CALL:5>K1ABC<QSO_DATE:8>20200102<TIME_ON:6>123400\n<BAND:3>20m<MODE:3>SSB<RST_SENT:2>59<RST_RCVD:2>57<QSL_SENT:1>N<APP_HRDL_ID:3>101<EOR>\n" +
+                "<ADIF_VER:5>3.1.0<EOH>\n<CALL:5>K1ABC<QSO_DATE:8>20200102<TIME_ON:6>123400<APP_HRDL_ID:3>101\n<BAND:3>20m<MODE:3>SSB<RST_SENT:2>59<RST_RCVD:2>57<QSL_SENT:1>N<EOR>\n" +
                 "<CALL:6>DL2XYZ<QSO_DATE:8>20200215<TIME_ON:6>081500<BAND:3>40m<MODE:2>CW<RST_SENT:3>599<RST_RCVD:3>579<QSL_SENT:1>N<APP_HRDL_ID:3>102<EOR>\n-->\n</body></html>\n";
             var form = Open(url);
             var program = typeof(Form1).Assembly.GetType("IxsaNo.Program").GetField("LogLevel");

@@ -261,6 +261,25 @@ namespace IxsaNo.Tests
                 Assert.Contains("<qsl_sent:1>I", records[10]);
                 Assert.Contains("VK2AB", records[12]);
                 Assert.Contains("IK2ABC<qso_date:8:D>20240405", records[13]);
+
+                // A second save, mostly within the same minute, keeps what the first one wrote.
+                adapter.Printed(log.FindByPrimaryKey(5));
+                Ui.Call(form, "UpdateTableAdapters");
+                Ui.Call(form, "saveToolStripMenuItem_Click", form, EventArgs.Empty);
+                records = File.ReadAllLines(file).Where(l => l.Contains("<EOR>")).ToList();
+                Assert.Equal(14, records.Count);
+                Assert.All(new[] { 0, 4 }, i => Assert.Contains("<qsl_sent:1>Y", records[i]));
+
+                // A file whose calls no longer match the table is left as it is.
+                string[] edited = File.ReadAllLines(file).Select(l => l.Replace("<CALL:6>IK2ABC", "<CALL:6>IK2ABD")).ToArray();
+                File.WriteAllLines(file, edited);
+                adapter.Printed(log.FindByPrimaryKey(6));
+                Ui.Call(form, "UpdateTableAdapters");
+                var texts = new List<string>();
+                using (Ui.Answer(texts))
+                    Ui.Call(form, "saveToolStripMenuItem_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "ADIF: Saving error" }, texts);
+                Assert.Equal(edited, File.ReadAllLines(file));
             }
             finally
             {
