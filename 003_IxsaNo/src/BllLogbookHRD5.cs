@@ -155,7 +155,11 @@ namespace IxsaNo
 
                 // A reply with no QSO element yields nothing. In that case the existing table is
                 // left untouched and no status is shown.
-                if (ds.Tables["QSO"] == null) return 0;
+                if (ds.Tables["QSO"] == null)
+                {
+                    if (ramCounter != null) ramCounter.Close();
+                    return 0;
+                }
 
                 // The table is only cleared once a usable reply exists, so a failed fetch keeps
                 // the previous data.

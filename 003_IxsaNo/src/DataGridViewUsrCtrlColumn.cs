@@ -66,6 +66,7 @@ namespace IxsaNo
                     break;
             }
             graphics.DrawImage(img, cellBounds.Left + 2, cellBounds.Top + 2);
+            img.Dispose();
             graphics.DrawImage(((CheckBoxImageValue)value).ImageValue, rectQSLIcon);
         }
     }

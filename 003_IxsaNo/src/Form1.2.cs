@@ -635,9 +635,9 @@ namespace IxsaNo
                 hamLogDataSet.TBL_LOGBOOK.WriteXml(file);
                 MessageBox.Show("Created file: " + file);
             }
-            catch
+            catch (Exception ex)
             {
-                // ignore
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -399,14 +399,15 @@ namespace IxsaNo
                     "http://xml.hrdlog.net/hrdlog.aspx?user=" + station);
                 request.Timeout = 5000;
                 request.ReadWriteTimeout = 20000;
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-
-                while ((nbytes = response.GetResponseStream().Read(read, 0, read.Length)) > 0)
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    msg = Encoding.ASCII.GetString(read, 0, nbytes);
-                    sb.Append(msg);
+                    while ((nbytes = response.GetResponseStream().Read(read, 0, read.Length)) > 0)
+                    {
+                        msg = Encoding.ASCII.GetString(read, 0, nbytes);
+                        sb.Append(msg);
+                    }
+                    response.Close();
                 }
-                response.Close();
 
                 Match m = Regex.Match(sb.ToString(), @"^function\sHrdlogResponse\(\)\s{return\s'(.+)';}$");
                 if (m.Success)
