@@ -32,14 +32,15 @@ namespace ZalvoVan
                 wr.Timeout = 5000;
                 wr.ReadWriteTimeout = 20000;
 
-                HttpWebResponse hr = (HttpWebResponse)wr.GetResponse();
-
-                while ((rslt = hr.GetResponseStream().Read(receiveBuffer, 0, receiveBuffer.Length)) > 0)
+                using (HttpWebResponse hr = (HttpWebResponse)wr.GetResponse())
                 {
-                    int charCount = decoder.GetChars(receiveBuffer, 0, rslt, charBuffer, 0);
-                    s.Append(charBuffer, 0, charCount);
+                    while ((rslt = hr.GetResponseStream().Read(receiveBuffer, 0, receiveBuffer.Length)) > 0)
+                    {
+                        int charCount = decoder.GetChars(receiveBuffer, 0, rslt, charBuffer, 0);
+                        s.Append(charBuffer, 0, charCount);
+                    }
+                    hr.Close();
                 }
-                hr.Close();
                 ret = s.ToString();
             }
             catch (Exception ex)
