@@ -55,6 +55,7 @@ namespace IxsaNo.Tests
                 var r = t.FindByPrimaryKey(4);
                 Assert.Equal(new object[] { "JA1ZQX", new DateTime(2024, 3, 15, 23, 50, 0), new DateTime(2024, 3, 16, 0, 5, 0), "15m", "FT8", "BUREAU", "N0IXS" },
                     new object[] { r.Station, r.StartTime, r.EndTime, r.BandMHz, r.Mode, r.QslSentVia, r.MyCallsign });
+                Assert.Equal("BUREAU", t.FindByPrimaryKey(6).QslRecvVia);
                 // OE3ZQX has neither a received status nor an end time.
                 r = t.FindByPrimaryKey(9);
                 Assert.Equal(new object[] { "OE3ZQX", "", new DateTime(2024, 5, 19, 16, 0, 0) }, new object[] { r.Station, r.QSLRecv, r.EndTime });
