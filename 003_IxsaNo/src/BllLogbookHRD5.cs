@@ -410,9 +410,9 @@ namespace IxsaNo
                             sd.Add("USER_DEFINED_2", row.Custom3);
                             sd.Add("USER_DEFINED_3", row.Custom4);
                             // The server stores the route as a single letter. For example,
-                            // "BUREAU" becomes "B".
-                            if (!row.IsQslSentViaNull()) { sd.Add("QSL_SENT_VIA", row.QslSentVia.Substring(0, 1)); }
-                            if (!row.IsQslRecvViaNull()) { sd.Add("QSL_RCVD_VIA", row.QslRecvVia.Substring(0, 1)); }
+                            // "BUREAU" becomes "B"; an empty route is not sent.
+                            if (!row.IsQslSentViaNull() && row.QslSentVia.Length > 0) { sd.Add("QSL_SENT_VIA", row.QslSentVia.Substring(0, 1)); }
+                            if (!row.IsQslRecvViaNull() && row.QslRecvVia.Length > 0) { sd.Add("QSL_RCVD_VIA", row.QslRecvVia.Substring(0, 1)); }
                             if (!row.IsRemarkNull()) { sd.Add("COMMENT", row.Remark); }
                             if (HRDLogbookInterface.UpdateRecord(row.PrimaryKey, sd))
                             {

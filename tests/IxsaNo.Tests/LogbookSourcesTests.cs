@@ -56,17 +56,17 @@ namespace IxsaNo.Tests
                 Assert.Equal(new object[] { "JA1ZQX", new DateTime(2024, 3, 15, 23, 50, 0), new DateTime(2024, 3, 16, 0, 5, 0), "15m", "FT8", "BUREAU", "N0IXS" },
                     new object[] { r.Station, r.StartTime, r.EndTime, r.BandMHz, r.Mode, r.QslSentVia, r.MyCallsign });
                 Assert.Equal("BUREAU", t.FindByPrimaryKey(6).QslRecvVia);
-                // OE3ZQX has neither a received status nor an end time.
+                // OE3ZQX has neither a received status, nor a route, nor an end time.
                 r = t.FindByPrimaryKey(9);
                 Assert.Equal(new object[] { "OE3ZQX", "", new DateTime(2024, 5, 19, 16, 0, 0) }, new object[] { r.Station, r.QSLRecv, r.EndTime });
 
-                r = t.FindByPrimaryKey(2);
                 string remark = PrintedAndSaved(form, r);
                 Assert.Equal(System.Data.DataRowState.Unchanged, r.RowState);
 
                 Ui.Call(form, "LoadLogFile", "hrd5://localhost:7826/MyLogbook", false, false);
-                r = t.FindByPrimaryKey(2);
-                Assert.Equal(new object[] { "G4QZX", "Y", DateTime.Today, remark }, new object[] { r.Station, r.QSLSent, r.QSLSentDate, r.Remark });
+                r = t.FindByPrimaryKey(9);
+                Assert.Equal(new object[] { "OE3ZQX", "Y", DateTime.Today, remark }, new object[] { r.Station, r.QSLSent, r.QSLSentDate, r.Remark });
+                Assert.Empty(errors);
             }
             finally
             {
