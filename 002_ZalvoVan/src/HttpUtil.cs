@@ -39,7 +39,6 @@ namespace ZalvoVan
                         int charCount = decoder.GetChars(receiveBuffer, 0, rslt, charBuffer, 0);
                         s.Append(charBuffer, 0, charCount);
                     }
-                    hr.Close();
                 }
                 ret = s.ToString();
             }

@@ -406,7 +406,6 @@ namespace IxsaNo
                         msg = Encoding.ASCII.GetString(read, 0, nbytes);
                         sb.Append(msg);
                     }
-                    response.Close();
                 }
 
                 Match m = Regex.Match(sb.ToString(), @"^function\sHrdlogResponse\(\)\s{return\s'(.+)';}$");
