@@ -88,24 +88,24 @@ namespace HrdlCountries {
 
         public static hamradiodeluxe.countryRow GetCountry(string callsign, DateTime qsoDate) {
             if (string.IsNullOrEmpty(callsign)) return null;
-            var csu = callsign.ToUpper();
+            var upperCallsign = callsign.ToUpper();
             DateTime date;
 
             if (EnableHrdlogLookup) {
-                var ros = GetHrdlogCountry(callsign, qsoDate);
-                if (ros != null)
-                    return ros;
+                var hrdlogRow = GetHrdlogCountry(callsign, qsoDate);
+                if (hrdlogRow != null)
+                    return hrdlogRow;
             }
 
-            foreach (hamradiodeluxe.itemRow ai in ds.item) {
-                if (!(ai["Callsign"] is DBNull)) {
-                    if (ai.Callsign == csu) {
+            foreach (hamradiodeluxe.itemRow item in ds.item) {
+                if (!(item["Callsign"] is DBNull)) {
+                    if (item.Callsign == upperCallsign) {
                         // Callsign entries take priority over prefix rules. Their dates are
                         // date-only; a missing or unparseable date leaves that side of the range
                         // open.
-                        if (string.IsNullOrEmpty(ai.StartDate) || !DateTime.TryParseExact(ai.StartDate, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out date) || qsoDate >= date)
-                            if (string.IsNullOrEmpty(ai.EndDate) || !DateTime.TryParseExact(ai.EndDate, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out date) || qsoDate <= date) {
-                                return GetCountryByDxcc(ai.DXCC);
+                        if (string.IsNullOrEmpty(item.StartDate) || !DateTime.TryParseExact(item.StartDate, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out date) || qsoDate >= date)
+                            if (string.IsNullOrEmpty(item.EndDate) || !DateTime.TryParseExact(item.EndDate, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out date) || qsoDate <= date) {
+                                return GetCountryByDxcc(item.DXCC);
                             }
                     }
                 }
@@ -115,7 +115,7 @@ namespace HrdlCountries {
                 // PrefixList is used as a regular expression, anchored only at the start, so any
                 // alternative matching the leading characters hits. Rows are scanned in table
                 // order and the first match wins.
-                if (row.PrefixList.Length > 0 && Regex.Match(csu, "^(" + row.PrefixList + ")").Success) {
+                if (row.PrefixList.Length > 0 && Regex.Match(upperCallsign, "^(" + row.PrefixList + ")").Success) {
                     // Country dates carry a time of day. Like callsign entries, an empty or
                     // unparseable date does not restrict the match.
                     if (string.IsNullOrEmpty(row.StartDate) || !DateTime.TryParseExact(row.StartDate, "yyyy-MM-dd HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out date) || qsoDate >= date)
