@@ -29,7 +29,7 @@ namespace ZalvoVan
         {
 
             byte[] keyArray = UTF8Encoding.UTF8.GetBytes("PLACEHOLDER_KEY0");
-            byte[] toEncryptArray = Convert.FromBase64String(cipherString);
+            byte[] toDecryptArray = Convert.FromBase64String(cipherString);
             TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
             tdes.Key = keyArray;
             tdes.Mode = CipherMode.ECB;
@@ -38,7 +38,7 @@ namespace ZalvoVan
             ICryptoTransform cTransform = tdes.CreateDecryptor();
 
             byte[] resultArray = cTransform.TransformFinalBlock(
-                                 toEncryptArray, 0, toEncryptArray.Length);
+                                 toDecryptArray, 0, toDecryptArray.Length);
 
             tdes.Clear();
 

@@ -12,7 +12,7 @@ namespace ZalvoVan
     {
         public static string DownloadAllText(string Url)
         {
-            int rslt;
+            int bytesRead;
             byte[] receiveBuffer = new byte[1024];
             Decoder decoder = Encoding.UTF8.GetDecoder();
             char[] charBuffer = new char[Encoding.UTF8.GetMaxCharCount(receiveBuffer.Length)];
@@ -34,9 +34,9 @@ namespace ZalvoVan
 
                 using (HttpWebResponse hr = (HttpWebResponse)wr.GetResponse())
                 {
-                    while ((rslt = hr.GetResponseStream().Read(receiveBuffer, 0, receiveBuffer.Length)) > 0)
+                    while ((bytesRead = hr.GetResponseStream().Read(receiveBuffer, 0, receiveBuffer.Length)) > 0)
                     {
-                        int charCount = decoder.GetChars(receiveBuffer, 0, rslt, charBuffer, 0);
+                        int charCount = decoder.GetChars(receiveBuffer, 0, bytesRead, charBuffer, 0);
                         s.Append(charBuffer, 0, charCount);
                     }
                 }
