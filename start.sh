@@ -12,5 +12,5 @@ ixsano_display
 ixsano_stubs || exit 1
 trap ixsano_stop EXIT
 
-cd 003_IxsaNo/bin/Debug/net48
+cd IxsaNo/bin/Debug/net48
 MONO_IOMAP=all mono IxsaNo.exe "$@"
