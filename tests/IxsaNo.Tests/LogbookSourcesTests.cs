@@ -130,8 +130,10 @@ namespace IxsaNo.Tests
                 Assert.Contains("WebLogbook - Printed return OK", log.ToString());
                 Assert.Contains("<td>K1ABC</td><td>20200102</td><td>123400</td><td>20m</td><td>SSB</td><td>Y</td>", HttpUtil.DownloadAllText(url));
 
-                Assert.True(web.SaveFile(t));
+                // Read before the save: the grid's selection event during AcceptChanges may name
+                // the next save anew.
                 string saved = (string)Ui.Get(web, "_saveFileName");
+                Assert.True(web.SaveFile(t));
                 string text = File.ReadAllText(saved);
                 File.Delete(saved);
                 Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.Personal), saved);
