@@ -12,7 +12,7 @@ namespace IxsaNo
     {
         private Form1 _parentForm;
 
-        private Font boldFont;
+        private Font italicFont;
 
         DataGridViewUsrCtrlColumn gcQSL;
         DataGridViewUsrCtrlColumn gcDirect;
@@ -24,7 +24,7 @@ namespace IxsaNo
 
             this.tBL_LOGBOOKBindingSource.DataSource = _parentForm.hamLogDataSet;
 
-            boldFont = new Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Italic);
+            italicFont = new Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Italic);
 
             // Inserted at index 0 and 1 ahead of the designer columns, so the card column comes
             // first and the direct column second.
@@ -52,7 +52,7 @@ namespace IxsaNo
         /// </summary>
         ~FrmLogGrid()
         {
-            boldFont.Dispose();
+            italicFont.Dispose();
         }
 
         private int updateCounter;
