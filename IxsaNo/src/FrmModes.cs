@@ -81,7 +81,7 @@ namespace IxsaNo
             string colName = s.Columns[e.ColumnIndex].Name;
             if (colName == "gcMode")
                 {
-                e.Value = (object)mb.Mode;
+                e.Value = mb.Mode;
                 return;
                 }
             int band ;
@@ -94,14 +94,14 @@ namespace IxsaNo
                 switch (mb.BandState[idx])
                     {
                     case Countries.CountryState.csConfirmed:
-                        e.Value = (object)IxsaNo.Properties.Resources.Ok;
+                        e.Value = IxsaNo.Properties.Resources.Ok;
                         return;
                     case Countries.CountryState.csSent:
-                        e.Value = (object)IxsaNo.Properties.Resources.Clock;
+                        e.Value = IxsaNo.Properties.Resources.Clock;
                         return;
                    }
                  // Any other state, including a band found in no row, shows the splitter image.
-                 e.Value = (object)IxsaNo.Properties.Resources.splitter;
+                 e.Value = IxsaNo.Properties.Resources.splitter;
                 }
         }
 
