@@ -130,7 +130,7 @@ namespace IxsaNo
                 return null;
             }
             // Assumes the current row is bound to a DataRowView of the logbook table.
-            return (gv_Logbook.CurrentRow.DataBoundItem as DataRowView).Row as HamLogDataSet.TBL_LOGBOOKRow; ;
+            return (gv_Logbook.CurrentRow.DataBoundItem as DataRowView).Row as HamLogDataSet.TBL_LOGBOOKRow;
         }
 
         public void SetCurrentRow(int PrimaryKey)
@@ -637,19 +637,19 @@ namespace IxsaNo
                     switch (GetQSLStatus(logRow))
                     {
                         case QSLStatus.New:
-                            e.Value = (Properties.Resources.RecordHS);
+                            e.Value = Properties.Resources.RecordHS;
                             break;
                         case QSLStatus.Sent:
-                            e.Value = (Properties.Resources.Clock);
+                            e.Value = Properties.Resources.Clock;
                             break;
                         case QSLStatus.Received:
-                            e.Value = (Properties.Resources.WarningHS);
+                            e.Value = Properties.Resources.WarningHS;
                             break;
                         case QSLStatus.Ok:
-                            e.Value = (Properties.Resources.Ok);
+                            e.Value = Properties.Resources.Ok;
                             break;
                         case QSLStatus.Ignore:
-                            e.Value = (Properties.Resources.NoAction);
+                            e.Value = Properties.Resources.NoAction;
                             break;
                     }
                     break;
