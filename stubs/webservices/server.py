@@ -70,15 +70,15 @@ def parse_date(s, fmt):
 
 def country_of(call, date):
     # The same rules as CountriesUtils.GetCountry: unique calls first, then the first prefix that fits.
-    csu = call.upper()
+    upper_call = call.upper()
     countries = read_tsv("countries.tsv")
     for it in read_tsv("uniquecalls.tsv"):
-        if it["Callsign"] == csu:
+        if it["Callsign"] == upper_call:
             start, end = parse_date(it["StartDate"], "%Y-%m-%d"), parse_date(it["EndDate"], "%Y-%m-%d")
             if (start is None or date >= start) and (end is None or date <= end):
                 return next((c for c in countries if c["DXCC"] == it["DXCC"]), None)
     for c in countries:
-        if c["PrefixList"] and re.match("^(" + c["PrefixList"] + ")", csu):
+        if c["PrefixList"] and re.match("^(" + c["PrefixList"] + ")", upper_call):
             start = parse_date(c["StartDate"], "%Y-%m-%d %H:%M:%S")
             end = parse_date(c["EndDate"], "%Y-%m-%d %H:%M:%S")
             if (start is None or date >= start) and (end is None or date <= end + datetime.timedelta(days=1)):
