@@ -41,20 +41,19 @@ class HRDLogbookInterface
     /// </summary>
     static HRDLogbookInterface()
     {
-        string tpllLibrary;
+        string programFolder;
         string myLibrary = "?";
         string hrdInstallationPath = "?";
-        bool retry;
+        bool done;
 
-        // Despite its name, retry set to true ends the loop; it stays false only when the user
-        // chooses Retry after a failure.
-        retry = false;
+        // done stays false only when the user chooses Retry after a failure.
+        done = false;
         do
         {
             try
             {
-                tpllLibrary = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                myLibrary = Path.Combine(tpllLibrary, "HRDLogbookInterface.dll");
+                programFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                myLibrary = Path.Combine(programFolder, "HRDLogbookInterface.dll");
 
                 // A missing installation key raises an error so the user is shown the paths and
                 // asked to copy the file.
@@ -72,16 +71,16 @@ class HRDLogbookInterface
                 {
                     File.Copy(hrdInstallationPath, myLibrary, true);
                 }
-                retry = true;
+                done = true;
             }
             catch (Exception ex)
             {
-                retry = !(MessageBox.Show("Unable to copy HRDLogbook Interface DLL (" + ex.Message + ")" +
+                done = !(MessageBox.Show("Unable to copy HRDLogbook Interface DLL (" + ex.Message + ")" +
                     "\n\n" + "Please copy " + hrdInstallationPath + " to " + myLibrary,
                     "IxsaNo", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry);
             }
         }
-        while (!retry);
+        while (!done);
     }
 
     public static bool GetDatabaseNames(out string lpszNames)
