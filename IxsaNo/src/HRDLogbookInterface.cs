@@ -121,7 +121,6 @@ class HRDLogbookInterface
     /// </summary>
     public static bool UpdateRecord(int nKey, StringDictionary aValues)
     {
-        bool ok;
         StringBuilder sbFields = new StringBuilder();
         StringBuilder sbValues = new StringBuilder();
 
@@ -137,9 +136,7 @@ class HRDLogbookInterface
         sbFields.Append('\0');
         sbValues.Append('\0');
 
-        ok = _UpdateRecord(sbFields, sbValues);
-
-        return ok;
+        return _UpdateRecord(sbFields, sbValues);
     }
 
     /// <summary>
