@@ -28,20 +28,20 @@ namespace IxsaNo
 
         private void SplitName(out string Address, out UInt16 Port, out string Database)
         {
-            string[] tmp = _name.Split(new char[] { '/' });
-            if (tmp.Length != 4 || tmp[0] != "hrd5:" || tmp[1] != "")
+            string[] parts = _name.Split(new char[] { '/' });
+            if (parts.Length != 4 || parts[0] != "hrd5:" || parts[1] != "")
             {
                 throw new Exception("BllLogbookHRD5: invalid name format");
             }
             // Only one colon is allowed in the host part, so an IPv6 literal address is rejected
             // here.
-            string[] tmp2 = tmp[2].Split(new char[] { ':' });
-            if (tmp2.Length != 2 || !UInt16.TryParse(tmp2[1], out Port))
+            string[] hostPort = parts[2].Split(new char[] { ':' });
+            if (hostPort.Length != 2 || !UInt16.TryParse(hostPort[1], out Port))
             {
                 throw new Exception("BllLogbookHRD5: invalid name format");
             }
-            Address = tmp2[0];
-            Database = tmp[3];
+            Address = hostPort[0];
+            Database = parts[3];
         }
 
         [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Fill, true)]
@@ -53,7 +53,7 @@ namespace IxsaNo
             // The request size is used when no free-memory reading can be taken.
             int rows = 32768;
             UInt16 port;
-            int Count = 0;
+            int Errors = 0;
             int Loaded = 0;
             float f;
 
@@ -253,7 +253,7 @@ namespace IxsaNo
                     }
                     catch (Exception e)
                     {
-                        Count++;
+                        Errors++;
                         // The error is reported through the thread exception handler, and the loop
                         // goes on with the next record.
                         Application.OnThreadException(e);
@@ -263,7 +263,7 @@ namespace IxsaNo
                 // Update.
                 dataTable.AcceptChanges();
 
-                if (Count == 0)
+                if (Errors == 0)
                 {
                     Program.mainForm.SetUpdateResult(String.Format("Loaded {0} QSO", Loaded), false);
                 }
