@@ -28,14 +28,14 @@ namespace IxsaNo
             {
                 Program.WriteLog("WebLogbook - Printed");
                 // Query parameters are added to any query the link already has.
-                string h = callback.Contains("?") ? "&" : "?";
-                string o = string.Format("{0},{1}", row.Station, row.BandMHz);
-                o = HttpUtility.UrlEncode(Crypto.Encrypt(o));
+                string separator = callback.Contains("?") ? "&" : "?";
+                string code = string.Format("{0},{1}", row.Station, row.BandMHz);
+                code = HttpUtility.UrlEncode(Crypto.Encrypt(code));
                 // The hash input is the callsign in upper case, the band in lower case and the
                 // key, so both ends must normalise in the same way.
-                string s = string.Format("{0},{1},{2}", row.Station.ToUpper(), row.BandMHz.ToLower(), row.QsoKey);
-                s = Crypto.ShaHash.getShaHash(s);
-                string r = HttpUtil.DownloadAllText(string.Format("{0}{1}key={2}&qslvia={3}&qsl_sent_via={4}&code={5}&hcode={6}", callback, h, row.QsoKey, HttpUtility.UrlEncode(row.QSLVia), HttpUtility.UrlEncode(row.QslSentVia), o, s));
+                string hcode = string.Format("{0},{1},{2}", row.Station.ToUpper(), row.BandMHz.ToLower(), row.QsoKey);
+                hcode = Crypto.ShaHash.getShaHash(hcode);
+                string r = HttpUtil.DownloadAllText(string.Format("{0}{1}key={2}&qslvia={3}&qsl_sent_via={4}&code={5}&hcode={6}", callback, separator, row.QsoKey, HttpUtility.UrlEncode(row.QSLVia), HttpUtility.UrlEncode(row.QslSentVia), code, hcode));
                 Program.WriteLog("WebLogbook - Printed return " + r);
             }
         }
@@ -57,45 +57,45 @@ namespace IxsaNo
             int count = 0;
             Program.WriteLog("BllLogbookWebLogbook - FillFromHtml");
             Program.mainForm.SetUpdateResult("Importing QSO ...", false);
-            string line = "";
+            string record = "";
             AdifImport ai = new AdifImport();
             dataTable.Clear();
             int beginAdif = 0;
             string[] lines = html.Split(new char[] { '\n' });
             Regex rxCallback = new Regex(@"\#callback\s(?<url>https?://.+)");
             Match m;
-            foreach (string tmp in lines)
+            foreach (string htmlLine in lines)
             {
                 // This is checked before reading, so the comment's closing line is never taken as
                 // record text.
-                if (tmp.Trim().StartsWith("-->")) beginAdif = 0;
+                if (htmlLine.Trim().StartsWith("-->")) beginAdif = 0;
                 if (beginAdif >= 3)
                 {
                     // Lines are joined without separators, so a record may span several lines up
                     // to its end tag.
-                    line += tmp;
-                    if (tmp.ToUpper().Contains("<EOR>"))
+                    record += htmlLine;
+                    if (htmlLine.ToUpper().Contains("<EOR>"))
                     {
                         HamLogDataSet.TBL_LOGBOOKRow row = (HamLogDataSet.TBL_LOGBOOKRow)dataTable.NewRow();
-                        ai.ImportAdif(row, line);
+                        ai.ImportAdif(row, record);
                         // The key is searched for in the whole record, whichever line holds it.
-                        row.QsoKey = AdifImport.Extract(line, "app_hrdl_id");
+                        row.QsoKey = AdifImport.Extract(record, "app_hrdl_id");
                         dataTable.Rows.Add(row);
-                        line = "";
+                        record = "";
                         count++;
                         if (count % 100 == 0) Program.mainForm.SetUpdateResult(string.Format("Loading ...{0}", count), false);
                     }
                 }
-                if (tmp.Contains("<!--")) beginAdif = 1;
-                if (beginAdif == 1 && tmp.Trim().ToUpper().Contains("#IXSANO:")) beginAdif++;
+                if (htmlLine.Contains("<!--")) beginAdif = 1;
+                if (beginAdif == 1 && htmlLine.Trim().ToUpper().Contains("#IXSANO:")) beginAdif++;
                 if (beginAdif == 2)
                 {
-                    if ((m = rxCallback.Match(tmp)).Success)
+                    if ((m = rxCallback.Match(htmlLine)).Success)
                     {
                         callback = m.Groups["url"].Value;
                     }
                 }
-                if (beginAdif == 2 && tmp.ToUpper().Contains("<EOH>")) beginAdif++;
+                if (beginAdif == 2 && htmlLine.ToUpper().Contains("<EOH>")) beginAdif++;
             }
             dataTable.AcceptChanges();
             _changed = false;
