@@ -107,7 +107,7 @@ namespace IxsaNo
         /// </summary>
         protected override HamLogDataSet.TBL_LOGBOOKDataTable GetDataTable(HamLogDataSet.TBL_LOGBOOKDataTable dt)
         {
-            return (object)dt.GetChanges() as HamLogDataSet.TBL_LOGBOOKDataTable;
+            return dt.GetChanges() as HamLogDataSet.TBL_LOGBOOKDataTable;
         }
 
         public override int Update(HamLogDataSet.TBL_LOGBOOKDataTable dataTable)
