@@ -123,8 +123,7 @@ namespace IxsaNo
 
       // updating record
       SetValue(ref record, r.Station, "call");
-      DateTime dt = r.StartTime;
-      SetValue(ref record, dt.ToString("yyyyMMdd"), "qso_date");
+      SetValue(ref record, r.StartTime.ToString("yyyyMMdd"), "qso_date");
       SetValue(ref record, r.StartTime.ToString("HHmm"), "time_on");
       SetValue(ref record, r.BandMHz, "band");
       SetValue(ref record, r.Mode, "mode");
