@@ -32,8 +32,7 @@ namespace IxsaNo {
             bool saveSettings = false;
             try
             {
-                var texePath = exePath ;
-                var files = Directory.GetFiles(texePath+@"\QslSchema", "*.qsl.xml");
+                var files = Directory.GetFiles(exePath+@"\QslSchema", "*.qsl.xml");
                 foreach (var fname in files)
                 {
                     var fn = Path.GetFileName(fname);
