@@ -188,7 +188,7 @@ namespace IxsaNo {
             r.pf_MarginRight = Settings.Default.MarginRight;
             r.pf_MarginTop = Settings.Default.MarginTop;
             r.pf_Landscape = false;
-            r.pf_PagerKind = 9;
+            r.pf_PagerKind = (int)PaperKind.A4;
             r.pf_Optimization = Settings.Default.Optimization;
             r.pf_PathXmlAddress = Settings.Default.PathXmlAddress;
             r.pf_PathXmlMultipleQSO = Settings.Default.PathXmlMultipleQSO;
@@ -253,7 +253,7 @@ namespace IxsaNo {
                     hamLogDataSet.PrintFormat.AddPrintFormatRow("Print directly on QSL",
                           1, 1,                 // column - width
                          27, 59, 27, 59, true,  // margin
-                         70, false, "S",                     // optimization   
+                         (int)PaperKind.A6, false, "S",                     // optimization   
                          Settings.Default.PathXmlSingleQSO, Settings.Default.PathXmlMultipleQSO, "", false, true);
                 }
 
@@ -262,7 +262,7 @@ namespace IxsaNo {
                     hamLogDataSet.PrintFormat.AddPrintFormatRow("Print envelope",
                         1, 1,                 // column - width
                         27, 59, 27, 59, true,  // margin
-                        70, false, "S", "", "", Directory.GetParent(Application.UserAppDataPath).FullName + "\\Envelope30.qsl.xml", false, true); // optimization   
+                        (int)PaperKind.A6, false, "S", "", "", Directory.GetParent(Application.UserAppDataPath).FullName + "\\Envelope30.qsl.xml", false, true); // optimization   
 
                 }
                 save = true;
@@ -279,7 +279,7 @@ namespace IxsaNo {
                     hamLogDataSet.PrintFormat.AddPrintFormatRow("Direct on A4",
                        2, 2,                 // column - width
                       59, 59, 59, 59, true,  // margin
-                       9, false, "N",                     // optimization   
+                       (int)PaperKind.A4, false, "N",                     // optimization   
                        Directory.GetParent(Application.UserAppDataPath).FullName + "\\Qsl.qsl.xml", "", "", true, false);
                 }
 
@@ -288,7 +288,7 @@ namespace IxsaNo {
                     hamLogDataSet.PrintFormat.AddPrintFormatRow("Direct on QSL",
                           1, 1,                 // column - width
                          27, 59, 27, 59, true,  // margin
-                         70, false, "S",                     // optimization   
+                         (int)PaperKind.A6, false, "S",                     // optimization   
                          Directory.GetParent(Application.UserAppDataPath).FullName + "\\Qsl.qsl.xml", "", "", false, false);
                 }
                 Settings.Default.InsertV4Schemas = true;
