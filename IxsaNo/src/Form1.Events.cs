@@ -864,8 +864,8 @@ namespace IxsaNo
 			if (gv_Logbook.Columns[e.ColumnIndex].Name == "gcQSL")
 				Form_Command(sender,
 					new CommandEventArgs(
-						(int)printSelector.GetValue(pk) == (int)PrintSelected.None &&
-						 (int)listPrinted.IndexOf(r) < 0 ? (int)AppCommands.AddQsl : (int)AppCommands.PrintHrd5));
+						printSelector.GetValue(pk) == PrintSelected.None &&
+						 listPrinted.IndexOf(r) < 0 ? (int)AppCommands.AddQsl : (int)AppCommands.PrintHrd5));
 			// direct
 			if (gv_Logbook.Columns[e.ColumnIndex].Name == "gcDirect")
 				Form_Command(sender,
