@@ -879,7 +879,7 @@ namespace IxsaNo {
                             var r = dr as HamLogDataSet.AddrQueueRow;
                             if (dr["id_Log"] != System.DBNull.Value)
                             {
-                                var dq = hamLogDataSet.TBL_LOGBOOK.FindByPrimaryKey((dr as HamLogDataSet.AddrQueueRow).id_Log);
+                                var dq = hamLogDataSet.TBL_LOGBOOK.FindByPrimaryKey(r.id_Log);
                                 if (dq != null)
                                 {
                                     if (Settings.Default.UseCustomFields)
