@@ -545,18 +545,18 @@ namespace IxsaNo {
                     break;
                 case Command.MarkToDirect:
                     {
-                        string name, addr, cat, cntry, contrib;
+                        string name, addr1, addr2, cntry, contrib;
                         string missing = "";
-                        frmInfo.GetLookupInfo(out name, out addr, out cat, out cntry, out contrib);
+                        frmInfo.GetLookupInfo(out name, out addr1, out addr2, out cntry, out contrib);
                         if (name == "") missing += "name ";
-                        if (addr == "") missing += "address ";
+                        if (addr1 == "") missing += "address ";
                         if (cntry == "") missing += "country ";
                         if (contrib == "") missing += "contribution ";
                         // If nothing is missing, the entry is queued without asking. Otherwise the
                         // user must confirm before the incomplete address is queued.
                         if (missing == "" || MessageBox.Show(string.Format(Resource.str_FieldMissing, missing), "IxsaNo", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
                         {
-                            SaveAddrQueue(GetCurrentStation(), key, name, addr, cat, cntry, contrib);
+                            SaveAddrQueue(GetCurrentStation(), key, name, addr1, addr2, cntry, contrib);
                             printSelector.SetValue(key, PrintSelected.Direct);
                             addrQueueBindingSource.MoveLast();
                             updatePrintInfo();
