@@ -227,7 +227,7 @@ namespace IxsaNo
 		private void SelectRows(SelectionMode mode)
 		{
 			HamLogDataSet.TBL_LOGBOOKRow r;
-			int countModel, countRemPage;
+			int countQsl, countAddr;
 
 			int remainingRows = Int32.MaxValue;
 			int firstRow = 0;
@@ -261,7 +261,7 @@ namespace IxsaNo
 					// free space rather than Int32.MaxValue.
 					InitPrint(activeTemplate);
 					FillSheet(sheet, printSelector.listSelected, printSelector.listDirect,
-						out listPrinted, out countModel, out countRemPage, out remainingRows);
+						out listPrinted, out countQsl, out countAddr, out remainingRows);
 				}
 
 				DataRow[] drl;
@@ -295,7 +295,7 @@ namespace IxsaNo
 									// has to be read again each time.
 									InitPrint(activeTemplate);
 									FillSheet(sheet, printSelector.listSelected, printSelector.listDirect,
-										out listPrinted, out countModel, out countRemPage, out remainingRows);
+										out listPrinted, out countQsl, out countAddr, out remainingRows);
 								}
 					}
 					// If the end of the log is reached with free slots left, the user is asked
