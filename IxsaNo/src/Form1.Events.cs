@@ -479,31 +479,31 @@ namespace IxsaNo
 
 		private void LoadLogFile(string fileName, bool restoreSelected, bool append)
 		{
-			BllLogbookBase dataTable;
+			BllLogbookBase adapter;
 			Exception exc = null;
 			EnableLogbookControls(false);
 			Program.WriteLog("Main form - Load logbook");
 			switch ((BllLogbook.DataType)BllLogbook.GetDataType(fileName))
 			{
 				case BllLogbook.DataType.HRDSqLite:
-					dataTable = new BllLogbookHRD5(fileName);
+					adapter = new BllLogbookHRD5(fileName);
 					break;
 				case BllLogbook.DataType.HRDSqLiteDirect:
-					dataTable = new BllLogbookHRD5Direct(fileName);
+					adapter = new BllLogbookHRD5Direct(fileName);
 					break;
 				case BllLogbook.DataType.HRDXml:
-					dataTable = new BllLogbookHRD4(fileName);
+					adapter = new BllLogbookHRD4(fileName);
 					break;
 				case BllLogbook.DataType.ADIF:
-					dataTable = new BllLogbookADIF(fileName, append);
+					adapter = new BllLogbookADIF(fileName, append);
 					break;
 				case BllLogbook.DataType.WebLogbook:
-					dataTable = new BllLogbookWebLogbook(fileName, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+					adapter = new BllLogbookWebLogbook(fileName, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 					frmWebLogbook.Show(dockPanel, DockState.Document);
 					frmWebLogbook.webBrowser1.Navigate(fileName);
 					break;
 				case BllLogbook.DataType.Log4OM:
-					dataTable = new BllLogbookLog4OM(fileName);
+					adapter = new BllLogbookLog4OM(fileName);
 					break;
 				// An unknown data type clears FileName before throwing, so the form does not keep
 				// pointing at a file it could not read; the loaded log stays usable.
@@ -519,7 +519,7 @@ namespace IxsaNo
 				{
 					// The adapter is replaced only when not appending. Appended ADIF rows join the
 					// current log, and saving still goes through the original adapter.
-					tBL_LOGBOOKTableAdapter = dataTable;
+					tBL_LOGBOOKTableAdapter = adapter;
 					printSelector.Clear();
 					tBL_LOGBOOKTableAdapter.Fill(hamLogDataSet.TBL_LOGBOOK);
 					this.FileName = fileName;
@@ -528,7 +528,7 @@ namespace IxsaNo
 				{
 					int n = 0, d = 0;
 					HamLogDataSet.TBL_LOGBOOKDataTable tbl = new HamLogDataSet.TBL_LOGBOOKDataTable();
-					dataTable.Fill(tbl);
+					adapter.Fill(tbl);
 					DataRow[] edr;
 					HamLogDataSet.TBL_LOGBOOKRow nr;
 					foreach (HamLogDataSet.TBL_LOGBOOKRow r in tbl)
