@@ -491,7 +491,7 @@ namespace IxsaNo
             return done;
         }
 
-        private string _GetRow(DataRow r, string name)
+        private string GetColumnText(DataRow r, string name)
         {
             if (r.Table.Columns.IndexOf(name) >= 0)
             {
@@ -528,13 +528,13 @@ namespace IxsaNo
                              Settings.Default.QrzXmlUser + ";password=" + Settings.Default.QrzXmlPassword +
                              ";agent=ixsano");
                         row = dsXml.Tables["Session"].Rows[0];
-                        QrzKey = _GetRow(row, "Key");
-                        s = _GetRow(row, "Alert");
+                        QrzKey = GetColumnText(row, "Key");
+                        s = GetColumnText(row, "Alert");
                         if (s != "")
                         {
                             WebMsg += WebUtility.HtmlEncode(s) + "<br>";
                         }
-                        s = _GetRow(row, "Error");
+                        s = GetColumnText(row, "Error");
                         if (s != "")
                         {
                             WebMsg += WebUtility.HtmlEncode(s) + "<br>";
@@ -548,7 +548,7 @@ namespace IxsaNo
                         dsXml.ReadXml("http://online.qrz.com/bin/xml?s=" + QrzKey +
                              ";bio=" + station);
                         row = dsXml.Tables["Session"].Rows[0];
-                        s = _GetRow(row, "Error");
+                        s = GetColumnText(row, "Error");
                         if (s != "")
                         {
                             Bio = "Biography:" + s;
@@ -556,7 +556,7 @@ namespace IxsaNo
                         else
                         {
                             row = dsXml.Tables["Bio"].Rows[0];
-                            Bio = _GetRow(row, "bio");
+                            Bio = GetColumnText(row, "bio");
                         }
 
                         // Obtain callsign data
@@ -564,13 +564,13 @@ namespace IxsaNo
                         dsXml.ReadXml("http://online.qrz.com/bin/xml?s=" + QrzKey +
                              ";callsign=" + station);
                         row = dsXml.Tables["Session"].Rows[0];
-                        QrzKey = _GetRow(row, "Key");
-                        s = _GetRow(row, "Alert");
+                        QrzKey = GetColumnText(row, "Key");
+                        s = GetColumnText(row, "Alert");
                         if (s != "")
                         {
                             WebMsg += WebUtility.HtmlEncode(s) + "<br>";
                         }
-                        s = _GetRow(row, "Error");
+                        s = GetColumnText(row, "Error");
                         if (s != "")
                         {
                             WebMsg += WebUtility.HtmlEncode(s) + "<br>";
@@ -579,22 +579,22 @@ namespace IxsaNo
                         else
                         {
                             row = dsXml.Tables["CallSign"].Rows[0];
-                            WebMsg += "<h1>" + WebUtility.HtmlEncode(_GetRow(row, "call")) + "</h1><br>";
-                            SetLookupInfo(station, _GetRow(row, "fname") + " " + _GetRow(row, "name"),
-                                _GetRow(row, "addr1"), _GetRow(row, "addr2"), _GetRow(row, "country"), 
-                                _GetRow(row, "qslmgr"),
+                            WebMsg += "<h1>" + WebUtility.HtmlEncode(GetColumnText(row, "call")) + "</h1><br>";
+                            SetLookupInfo(station, GetColumnText(row, "fname") + " " + GetColumnText(row, "name"),
+                                GetColumnText(row, "addr1"), GetColumnText(row, "addr2"), GetColumnText(row, "country"), 
+                                GetColumnText(row, "qslmgr"),
                                 "", Bio);
-                            s = _GetRow(row, "image");
+                            s = GetColumnText(row, "image");
                             if (s != "" && IsWebUrl(s))
                             {
                                 WebMsg += "<img src=\"" + WebUtility.HtmlEncode(s) + "\"><br>";
                             }
-                            WebMsg += WebUtility.HtmlEncode(_GetRow(row, "fname") + " " + _GetRow(row, "name")) + "<br>";
-                            WebMsg += WebUtility.HtmlEncode(_GetRow(row, "addr1")) + "<br>" + WebUtility.HtmlEncode(_GetRow(row, "addr2")) + "<br>"
-                                + WebUtility.HtmlEncode(_GetRow(row, "country")) + "<br><br>";
+                            WebMsg += WebUtility.HtmlEncode(GetColumnText(row, "fname") + " " + GetColumnText(row, "name")) + "<br>";
+                            WebMsg += WebUtility.HtmlEncode(GetColumnText(row, "addr1")) + "<br>" + WebUtility.HtmlEncode(GetColumnText(row, "addr2")) + "<br>"
+                                + WebUtility.HtmlEncode(GetColumnText(row, "country")) + "<br><br>";
                             s = WebUtility.HtmlEncode(GetQrzUrl(station));
                             WebMsg += "<a href=\"" + s + "\">" + s + "</a><br>";
-                            s = _GetRow(row, "url");
+                            s = GetColumnText(row, "url");
                             if (s != "")
                             {
                                 if (IsWebUrl(s))
@@ -609,8 +609,8 @@ namespace IxsaNo
                             }
                             WebMsg += "<br>" + Bio;
 
-                            SaveAddrQueue(station, 0, _GetRow(row, "fname") + " " + _GetRow(row, "name"),
-                                    _GetRow(row, "addr1"), _GetRow(row, "addr2"), _GetRow(row, "country"), null);
+                            SaveAddrQueue(station, 0, GetColumnText(row, "fname") + " " + GetColumnText(row, "name"),
+                                    GetColumnText(row, "addr1"), GetColumnText(row, "addr2"), GetColumnText(row, "country"), null);
 
                             done = true;
                             break;
