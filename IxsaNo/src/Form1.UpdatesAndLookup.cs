@@ -24,7 +24,7 @@ namespace IxsaNo
             int version;
             string warning = "";
             SetUpdateResult("Testing for updates", false);
-            string newDB, newPattern;
+            string fileWarning, newPattern;
 
             // Test for new version
             string ver = HttpUtil.DownloadAllText("http://updates.example/public/ixsano/VERSION.TXT");
@@ -40,27 +40,27 @@ namespace IxsaNo
             if (warning == string.Empty)
             {
                 // Test for new qrz definitions
-                if (CheckDefinitionFile("http://updates.example/public/ixsano/QRZPATTE.TXT", "qrzp.txt", "QRZPATTE.TXT", "definition file", out newDB, out newPattern))
+                if (CheckDefinitionFile("http://updates.example/public/ixsano/QRZPATTE.TXT", "qrzp.txt", "QRZPATTE.TXT", "definition file", out fileWarning, out newPattern))
                     LoadQrzPattern();
-                warning += newDB;
+                warning += fileWarning;
 
                 // Test for new countries database
-                if (CheckDefinitionFile("http://countries.example/cf.xml", "cf.txt", null, "N0CALL's countries file", out newDB, out newPattern))
+                if (CheckDefinitionFile("http://countries.example/cf.xml", "cf.txt", null, "N0CALL's countries file", out fileWarning, out newPattern))
                 {
                     newPattern = Regex.Replace(newPattern, @"^(\s*)<item\s+ARRLPrefix=(.+)></item>([\n\r])*$",
                       @"$1<country ARRLPrefix=$2></country>$3", RegexOptions.Multiline);
                     HrdlCountries.CountriesUtils.Update(newPattern);
                 }
 
-                warning += newDB;
+                warning += fileWarning;
 
                 // Test for new unique calls database
-                if (CheckDefinitionFile("http://countries.example/scl.xml", "scl.txt", null, "N0CALL's unique call file", out newDB, out newPattern))
+                if (CheckDefinitionFile("http://countries.example/scl.xml", "scl.txt", null, "N0CALL's unique call file", out fileWarning, out newPattern))
                 {
                     HrdlCountries.CountriesUtils.Update(newPattern);
                 }
 
-                warning += newDB;
+                warning += fileWarning;
             }
 
             if (ver != null)
