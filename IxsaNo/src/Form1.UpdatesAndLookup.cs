@@ -762,10 +762,10 @@ namespace IxsaNo
             HamLogDataSet.TBL_LOGBOOKRow row = frmLogGrid.GetCurrentRow();
 
             FrmQslRecv frmQslRecv = new FrmQslRecv(tBL_LOGBOOKTableAdapter is BllLogbookHRD5);
-            HrdlCountries.hamradiodeluxe.countryRow row2 = HrdlCountries.CountriesUtils.GetCountry(row.Station, row.StartTime);
+            HrdlCountries.hamradiodeluxe.countryRow countryRow = HrdlCountries.CountriesUtils.GetCountry(row.Station, row.StartTime);
 
-            frmQslRecv.Country = (row2 != null) ? row2.Country : null;
-            frmQslRecv.IsCountryOk = !String.IsNullOrEmpty(row.Country) && (row2 == null || row.Country == row2.Country);
+            frmQslRecv.Country = (countryRow != null) ? countryRow.Country : null;
+            frmQslRecv.IsCountryOk = !String.IsNullOrEmpty(row.Country) && (countryRow == null || row.Country == countryRow.Country);
             frmQslRecv.QslSent = row.QSLSent;
             frmQslRecv.QslRecvVia = row.QslSentVia;
             if (frmQslRecv.ShowDialog() == DialogResult.OK)
