@@ -366,7 +366,6 @@ namespace IxsaNo
 				SetLookupInfo(coll[0] as HamLogDataSet.AddrQueueRow);
 			else
 				NavigateQRZ(GetCurrentStation());
-			// Must come before SetBtnAddQueue2(), as the existing comment notes.
 			SetInfoImage();	// call before SetBtnAddQueue2()
 			SetBtnAddQueue2();
 			SelectLabel();
