@@ -649,13 +649,13 @@ namespace IxsaNo {
 
             switch (editTag)
             {
-                case "1":
+                case LabelForm.tagSingle:
                     fname = activeTemplate.PathXmlSingleQSO;
                     break;
-                case "2":
+                case LabelForm.tagMulti:
                     fname = activeTemplate.PathXmlMultipleQSO;
                     break;
-                case "3":
+                case LabelForm.tagAddress:
                     fname = activeTemplate.PathXmlAddress;
                     break;
                 default:
