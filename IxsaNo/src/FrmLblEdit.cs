@@ -199,7 +199,7 @@ namespace IxsaNo
 			{
 				btnZoomOut.Enabled = (value > 1.0);
 				btnZoomIn.Enabled = (value < 2.0);
-				if (value >= (float)1.0 && value <= (float)2.0)
+				if (value >= 1.0f && value <= 2.0f)
 				{
 					_zoom = value;
 					panel1.Invalidate();

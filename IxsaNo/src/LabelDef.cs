@@ -159,7 +159,7 @@ namespace IxsaNo
                     {
                         if( d.row_Id == r.row_Id )
                         {
-                            cols += (Int32)Int32.Parse(d.colspan??"1");
+                            cols += Int32.Parse(d.colspan??"1");
                         }
                     }
                     if( cols > _labelCols )

@@ -151,14 +151,14 @@ namespace IxsaNo
                                     // The summary line is placed inside the first cell's area,
                                     // offset by the skipped rows and stacked one font line per
                                     // label row.
-                                    x0 = (float)e.MarginBounds.Left + (float)(nCol * dwCell / this.printTemplate.LabelPerRow);
-                                    y0 = (float)e.MarginBounds.Top + (float)(sumSkipRows * dhCell) + (float)(nRow * printFontDefault.GetHeight());
+                                    x0 = e.MarginBounds.Left + nCol * dwCell / this.printTemplate.LabelPerRow;
+                                    y0 = e.MarginBounds.Top + sumSkipRows * dhCell + nRow * printFontDefault.GetHeight();
                                     // Setting Clip here replaces any earlier clip on the Graphics,
                                     // then it is narrowed to the first cell, so the text cannot
                                     // spill beyond it.
                                     using (Region clip = new Region(new RectangleF(x0, y0, dwCell, printFontDefault.GetHeight())))
                                         e.Graphics.Clip = clip;
-                                    e.Graphics.IntersectClip(new RectangleF((float)e.MarginBounds.Left, (float)e.MarginBounds.Top + (float)(sumSkipRows * dhCell), dwCell, dhCell));
+                                    e.Graphics.IntersectClip(new RectangleF(e.MarginBounds.Left, e.MarginBounds.Top + sumSkipRows * dhCell, dwCell, dhCell));
                                     e.Graphics.DrawString(debugLine, printFontDefault, Brushes.Black, x0, y0);
                                 }
                             }
