@@ -869,8 +869,7 @@ namespace IxsaNo
 		/// </summary>
 		private void FrmLblEdit_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar != (char)27)
+			if (e.KeyChar != (char)27)
 			{
 				return;
 			}

@@ -14,7 +14,6 @@ namespace IxsaNo
 		
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
 		{
-			string path;
 			// Only PpeImage instances open the dialog. For any other instance, or on Cancel, the
 			// value stays unchanged.
 			PpeImage ppe = context.Instance as PpeImage;
@@ -26,8 +25,7 @@ namespace IxsaNo
 					frm.SelectedPath = value.ToString();
 					if (frm.ShowDialog() == DialogResult.OK)
 					{
-						path = frm.SelectedPath;
-						return path;
+						return frm.SelectedPath;
 					}
 				}
 			}

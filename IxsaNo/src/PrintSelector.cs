@@ -85,7 +85,6 @@ namespace IxsaNo
 
         internal string GetFileName(string name)
         {
-            string fileName;
             // Parent of the per-user app data folder, so the file does not sit in the
             // version-specific folder.
             string basedir = Directory.GetParent(Application.UserAppDataPath).FullName + "\\";
@@ -98,8 +97,7 @@ namespace IxsaNo
                 Uri u = new Uri(name);
                 radice = u.Host.Replace('.', '_');
             }
-            fileName = Path.Combine(basedir, radice + ".txt");
-            return fileName;
+            return Path.Combine(basedir, radice + ".txt");
         }
 
         public void Save(string name)			// Salva i flags di stampa nel file fileName
