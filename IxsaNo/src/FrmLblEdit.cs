@@ -117,8 +117,8 @@ namespace IxsaNo
 			DataRow LogRow = null;
 			switch (tag)
 			{
-				case "1":
-				case "2":
+				case LabelForm.tagSingle:
+				case LabelForm.tagMulti:
 					if (Program.mainForm.gv_Logbook.CurrentRow != null)
 					{
 						LogRow = (Program.mainForm.gv_Logbook.CurrentRow.DataBoundItem as DataRowView).Row;
@@ -145,7 +145,7 @@ namespace IxsaNo
 					}
 					break;
 
-				case "3":
+				case LabelForm.tagAddress:
 					if (Program.mainForm.gvAddress.CurrentRow == null)
 					{
 						tableAddr = new HamLogDataSet.AddrQueueDataTable();
@@ -172,7 +172,7 @@ namespace IxsaNo
 			AddRow(LogRow);
 
 			// Tag "2" puts the same row in the list 10 times.
-			if (tag == "2")
+			if (tag == LabelForm.tagMulti)
 			{
 				for (int i = 0; i < 9; i++)
 				{
@@ -869,7 +869,7 @@ namespace IxsaNo
 		/// </summary>
 		private void FrmLblEdit_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar != (char)27)
+			if (e.KeyChar != (char)Keys.Escape)
 			{
 				return;
 			}

@@ -354,13 +354,13 @@ namespace IxsaNo
             var row = SelectedRow as HamLogDataSet.TBL_LOGBOOKRow;
             // Skip and Send direct act only on logbook rows. For any other row type, or with no
             // selection, nothing is sent.
-            if (row != null && Command != null) Command(sender, new CommandEventArgs(3, row.PrimaryKey));
+            if (row != null && Command != null) Command(sender, new CommandEventArgs((int)IxsaNo.Command.ClearSelection, row.PrimaryKey));
         }
 
         private void mnuEditTemplate_Click(object sender, System.EventArgs e)
         {
             if (Command != null) 
-                Command(sender, new CommandEventArgs(1));
+                Command(sender, new CommandEventArgs((int)IxsaNo.Command.EditTemplate));
         }
 
         private void mnuEditLabel_Click(object sender, System.EventArgs e)
@@ -372,32 +372,32 @@ namespace IxsaNo
                 {
                     // "1" marks a label with a single logbook row and "2" one with several. "3"
                     // marks an address-queue row. Any other row type sends the command with null.
-                    obj = selectedLabel.rows.Count == 1 ? "1" : "2";
+                    obj = selectedLabel.rows.Count == 1 ? LabelForm.tagSingle : LabelForm.tagMulti;
                 }
                 else if (SelectedRow is HamLogDataSet.AddrQueueRow)
                 {
-                    obj = "3";
+                    obj = LabelForm.tagAddress;
                 }
-                Command(sender, new CommandEventArgs(2, obj));
+                Command(sender, new CommandEventArgs((int)IxsaNo.Command.EditLabel, obj));
             }
         }
 
         private void btnNeverSend_Click(object sender, System.EventArgs e)
         {
             if (Command != null) 
-                Command(sender, new CommandEventArgs(4));
+                Command(sender, new CommandEventArgs((int)IxsaNo.Command.ClearTag));
         }
 
         private void btnAddAddress_Click(object sender, System.EventArgs e)
         {
             var row = SelectedRow as HamLogDataSet.TBL_LOGBOOKRow;
-            if (row != null && Command != null) Command(sender, new CommandEventArgs(5, row.PrimaryKey));
+            if (row != null && Command != null) Command(sender, new CommandEventArgs((int)IxsaNo.Command.MarkToDirect, row.PrimaryKey));
         }
 
         private void btnNext_Click(object sender, System.EventArgs e)
         {
             if (Command != null)
-                Command(sender, new CommandEventArgs(next ? 9 : 10));
+                Command(sender, new CommandEventArgs((int)(next ? IxsaNo.Command.SelectCursor : IxsaNo.Command.FillCursor)));
         }
 
         private void mnuDirectOneAddress_Click(object sender, System.EventArgs e)
@@ -417,7 +417,7 @@ namespace IxsaNo
         private void tbPrint_Click(object sender, System.EventArgs e)
         {
             if (Command != null)
-                Command(sender, new CommandEventArgs(11));
+                Command(sender, new CommandEventArgs((int)IxsaNo.Command.PrintSelected));
         }
 
         private void btnRefresh_Click(object sender, System.EventArgs e)
