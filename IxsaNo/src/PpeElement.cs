@@ -161,17 +161,17 @@ namespace IxsaNo
 
 		#region Static factory methods
 		public static PpeItem CreateFromItem(LabelDef labelDef, PrintDefDataSet.itemRow item, PpeCell parentCell,
-			string text, Font font, RectangleF location, bool hide)
+			string text, Font font, RectangleF location, bool visible)
 		{
 			// An unrecognised type string yields null, so callers must check the result.
 			switch (item.type)
 			{
 				case "text":
-					return new PpeText(labelDef, item, parentCell, text, font, location, hide);
+					return new PpeText(labelDef, item, parentCell, text, font, location, visible);
 				case "field":
-					return new PpeField(labelDef, item, parentCell, text, font, location, hide);
+					return new PpeField(labelDef, item, parentCell, text, font, location, visible);
 				case "image":
-					return new PpeImage(labelDef, item, parentCell, text, location, hide);
+					return new PpeImage(labelDef, item, parentCell, text, location, visible);
 				default:
 					return null;
 			}
