@@ -400,7 +400,7 @@ namespace IxsaNo
 		object GetPrintField(string fieldName, DataRow row)
 		{
 			object ret;
-			string pfx;
+			string valueText;
 			string onAirCall;
 			object time;
 			HrdlCountries.hamradiodeluxe.countryRow country;
@@ -472,9 +472,9 @@ namespace IxsaNo
 				else 
 					ret = row[fieldName];
 
-				pfx = ret.ToString();
+				valueText = ret.ToString();
 				// A string that starts with a NUL character counts as empty.
-				if (ret is string && pfx.Length > 0 && pfx[0] == '\0')
+				if (ret is string && valueText.Length > 0 && valueText[0] == '\0')
 					ret = "";
 			}
 			catch
