@@ -305,11 +305,11 @@ namespace IxsaNo
 		private void Locate()
 		{
 			int rowLeftOver = 0;
-			string errInfo;
+			string summary;
 			RectangleF rect;
 
 			Graphics g = panel1.CreateGraphics();
-			ppeList = _printer.Locate(_ld, _rows, ref rowLeftOver, g, new Rectangle(0, 0, 1000, 1000), 0, 0, 300, 150, true, out errInfo, out rect);
+			ppeList = _printer.Locate(_ld, _rows, ref rowLeftOver, g, new Rectangle(0, 0, 1000, 1000), 0, 0, 300, 150, true, out summary, out rect);
 			g.Dispose();
 			AddUndo();
 		}

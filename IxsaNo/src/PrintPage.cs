@@ -64,7 +64,7 @@ namespace IxsaNo
         {
             int idx;
             LabelDef def;
-            string debugLine;
+            string summary;
             RectangleF cl;
             List<DataRow> rows;
             LabelDefs defKind;
@@ -134,7 +134,7 @@ namespace IxsaNo
                             {
                                 // idx is passed by reference so the printer can advance through
                                 // rows; it starts at 0 for every label.
-                                lprint.Print(def, rows, ref idx, e.Graphics, e.MarginBounds, nCol, nRow, dwCell, dhCell, out debugLine, out cl);
+                                lprint.Print(def, rows, ref idx, e.Graphics, e.MarginBounds, nCol, nRow, dwCell, dhCell, out summary, out cl);
                                 // The rectangle actually used by the label is kept on the sheet
                                 // for later use, after the text is drawn.
                                 _sheet.labels[nRow, nCol].clip = cl;
@@ -159,7 +159,7 @@ namespace IxsaNo
                                     using (Region clip = new Region(new RectangleF(x0, y0, dwCell, printFontDefault.GetHeight())))
                                         e.Graphics.Clip = clip;
                                     e.Graphics.IntersectClip(new RectangleF(e.MarginBounds.Left, e.MarginBounds.Top + sumSkipRows * dhCell, dwCell, dhCell));
-                                    e.Graphics.DrawString(debugLine, printFontDefault, Brushes.Black, x0, y0);
+                                    e.Graphics.DrawString(summary, printFontDefault, Brushes.Black, x0, y0);
                                 }
                             }
                         }
