@@ -639,8 +639,8 @@ namespace IxsaNo
 		private void AddColumn(int disp)
 		{
 			bool exists;
-			int rowspan1 = 0, rowspanInt;
-			int rowspan2;
+			int targetSpan = 0, cellSpan;
+			int runningSpan;
 			PrintDefDataSet.dataRow addata;
 			PpeBase ppeBase = (SelectedObject as PpeBase);
 			DataRow dataRow = ppeBase.GetDataRow();
@@ -652,31 +652,31 @@ namespace IxsaNo
 
 			}
 			DataRow rowRow = dataRow.GetParentRow("row_data");
-			foreach (PrintDefDataSet.dataRow gg in rowRow.GetChildRows("row_data"))
+			foreach (PrintDefDataSet.dataRow cell in rowRow.GetChildRows("row_data"))
 			{
-				if (!int.TryParse(gg.colspan, out rowspanInt))
-					rowspanInt = 1;
-				rowspan1 += rowspanInt;
-				if (gg == dataRow)
+				if (!int.TryParse(cell.colspan, out cellSpan))
+					cellSpan = 1;
+				targetSpan += cellSpan;
+				if (cell == dataRow)
 					break;
 			}
 			// Example: selected is the second of two cells with colspan 1, so the target is 2 for
 			// left and 3 for right. Each row gets a new cell before its first cell whose running
 			// span reaches the target. A row that never reaches it gets the cell appended.
-			rowspan1 += disp;
+			targetSpan += disp;
 			foreach (PrintDefDataSet.rowRow row in _ld.printDef.row)
 			{
 				exists = false;
-				rowspan2 = 0;
+				runningSpan = 0;
 				for (int i = 0; i < _ld.printDef.data.Count; i++)
 				{
 					PrintDefDataSet.dataRow t = _ld.printDef.data[i];
 					if (t.row_Id == row.row_Id)
 					{
-						if (!int.TryParse(t.colspan, out rowspanInt))
-							rowspanInt = 1;
-						rowspan2 += rowspanInt;
-						if (rowspan2 >= rowspan1)
+						if (!int.TryParse(t.colspan, out cellSpan))
+							cellSpan = 1;
+						runningSpan += cellSpan;
+						if (runningSpan >= targetSpan)
 						{
 							addata = _ld.printDef.data.NewdataRow();
 							addata.row_Id = row.row_Id;
