@@ -73,7 +73,7 @@ namespace IxsaNo
         /// </summary>
         public bool Redraw()
         {
-            var rdraw = false;
+            var started = false;
             Program.WriteLog("Wysiwyg form - updateWysiwyg");
             SetSelectedLabel(null);
             if (!backgroundWorker1.IsBusy)
@@ -92,13 +92,13 @@ namespace IxsaNo
                 next = true;
                 SheetLabel label;
                 var labels = print.sheet.labels;
-                var uc1 = labels.GetUpperBound(0);
-                var uc2 = labels.GetUpperBound(1);
-                for (var c1 = labels.GetLowerBound(0); c1 <= uc1 && next; c1++)
+                var lastRow = labels.GetUpperBound(0);
+                var lastCol = labels.GetUpperBound(1);
+                for (var row = labels.GetLowerBound(0); row <= lastRow && next; row++)
                 {
-                    for (var c2 = labels.GetLowerBound(1); c2 <= uc2 && next; c2++)
+                    for (var col = labels.GetLowerBound(1); col <= lastCol && next; col++)
                     {
-                        label = labels[c1, c2];
+                        label = labels[row, col];
                         if (label == null)
                         {
                             next = false;
@@ -127,18 +127,18 @@ namespace IxsaNo
 
                 // Mono gives Bounds at the margins' corner; drawn from the bitmap's corner it fits.
                 var bounds = new Rectangle(Point.Empty, _parentForm.printDocument1.DefaultPageSettings.Bounds.Size);
-                var evx = new PrintPageEventArgs(g,
-                                                 bounds,
-                                                 bounds,
-                                                 _parentForm.printDocument1.DefaultPageSettings);
+                var pageArgs = new PrintPageEventArgs(g,
+                                                      bounds,
+                                                      bounds,
+                                                      _parentForm.printDocument1.DefaultPageSettings);
 
                 Program.mainForm.SetUpdateResult("Refreshing preview", false);
                 Program.WriteLog("Wysiwyg form - BackgroundWorker: RunAsync");
                 // Control while rendering; the first progress report switches the panel to
                 // Transparent.
                 pnPreview.BackColor = SystemColors.Control;
-                backgroundWorker1.RunWorkerAsync(evx);
-                rdraw = true;
+                backgroundWorker1.RunWorkerAsync(pageArgs);
+                started = true;
             }
             else
             {
@@ -150,14 +150,14 @@ namespace IxsaNo
             pnPreview.AutoScrollMinSize = new Size(
                 (int)(_parentForm.printDocument1.DefaultPageSettings.Bounds.Width * zoom),
                 (int)(_parentForm.printDocument1.DefaultPageSettings.Bounds.Height * zoom));
-            return rdraw;
+            return started;
         }
 
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             Program.WriteLog("Wysiwyg form - BackgroundWorker: Start");
-            var evx = e.Argument as PrintPageEventArgs;
-            print.PrintDocumentPage(this, evx);
+            var pageArgs = e.Argument as PrintPageEventArgs;
+            print.PrintDocumentPage(this, pageArgs);
             e.Result = 1;
         }
 
@@ -235,13 +235,13 @@ namespace IxsaNo
             SheetLabel label;
 
             var labels = sheet.labels;
-            var uc1 = labels.GetUpperBound(0);
-            var uc2 = labels.GetUpperBound(1);
-            for (var c1 = labels.GetLowerBound(0); c1 <= uc1; c1++)
+            var lastRow = labels.GetUpperBound(0);
+            var lastCol = labels.GetUpperBound(1);
+            for (var row = labels.GetLowerBound(0); row <= lastRow; row++)
             {
-                for (var c2 = labels.GetLowerBound(1); c2 <= uc2; c2++)
+                for (var col = labels.GetLowerBound(1); col <= lastCol; col++)
                 {
-                    label = labels[c1, c2];
+                    label = labels[row, col];
                     // The first label whose clip contains the point wins. A click on empty space
                     // leaves the current selection as it is.
                     if (label != null && label.clip.Contains(x, y))
@@ -289,13 +289,13 @@ namespace IxsaNo
             SheetLabel label;
 
             var labels = sheet.labels;
-            var uc1 = labels.GetUpperBound(0);
-            var uc2 = labels.GetUpperBound(1);
-            for (var c1 = labels.GetLowerBound(0); c1 <= uc1; c1++)
+            var lastRow = labels.GetUpperBound(0);
+            var lastCol = labels.GetUpperBound(1);
+            for (var row = labels.GetLowerBound(0); row <= lastRow; row++)
             {
-                for (var c2 = labels.GetLowerBound(1); c2 <= uc2; c2++)
+                for (var col = labels.GetLowerBound(1); col <= lastCol; col++)
                 {
-                    label = labels[c1, c2];
+                    label = labels[row, col];
                     if (label != null && label.rows != null && label.rows.Count >= 1)
                     {
                         var r = label.rows[0] as HamLogDataSet.TBL_LOGBOOKRow;
