@@ -3,23 +3,13 @@ using System;
 namespace IxsaNo
 {
     /// <summary>
-    /// Commands raised by the panels and handled by Form1.Form_Command; the dashboard sends the
-    /// raw numbers.
+    /// Commands raised by the panels and handled by Form1.Form_Command.
     /// </summary>
     public enum Command
     {
         None = 0, EditTemplate = 1, EditLabel = 2, ClearSelection = 3, ClearTag = 4, MarkToDirect = 5,
         MarkToQSL = 6, PrintQSL = 7, PrintMyAddress = 8, SelectCursor = 9, FillCursor = 10,
         PrintSelected = 11, ArrlWeb = 12, eQslWeb = 13
-    }
-
-    /// <summary>
-    /// The main window's names for some of the same commands.
-    /// </summary>
-    public enum AppCommands
-    {
-        PrintHrd5 = Command.ClearSelection, AddDirect = Command.MarkToDirect, AddQsl = Command.MarkToQSL,
-        PrintOne = Command.PrintQSL, PrintMine = Command.PrintMyAddress
     }
 
     public class CommandEventArgs :EventArgs
@@ -30,11 +20,6 @@ namespace IxsaNo
         public int command = -1;
         public int pk = -1;
         public object tag = null;
-
-        public static class Id
-        {
-            public const int Delete = (int)Command.ClearSelection;
-        }
 
         public CommandEventArgs(int command)
         {

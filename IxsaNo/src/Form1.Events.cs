@@ -39,12 +39,12 @@ namespace IxsaNo
 
 		private void itmPrintAddress_Click(object sender, EventArgs e)
 		{
-			Form_Command(sender, new CommandEventArgs((int)AppCommands.PrintOne));
+			Form_Command(sender, new CommandEventArgs((int)Command.PrintQSL));
 		}
 
 		private void itmPrintMyAddress_Click(object sender, EventArgs e)
 		{
-			Form_Command(sender, new CommandEventArgs((int)AppCommands.PrintMine));
+			Form_Command(sender, new CommandEventArgs((int)Command.PrintMyAddress));
 		}
 
 		private void previewToolStripMenuItem_Click(object sender, EventArgs e)
@@ -864,13 +864,13 @@ namespace IxsaNo
 				Form_Command(sender,
 					new CommandEventArgs(
 						printSelector.GetValue(pk) == PrintSelected.None &&
-						 listPrinted.IndexOf(r) < 0 ? (int)AppCommands.AddQsl : (int)AppCommands.PrintHrd5));
+						 listPrinted.IndexOf(r) < 0 ? (int)Command.MarkToQSL : (int)Command.ClearSelection));
 			// direct
 			if (gv_Logbook.Columns[e.ColumnIndex].Name == "gcDirect")
 				Form_Command(sender,
 					new CommandEventArgs(
 						printSelector.GetValue(pk) == PrintSelected.Direct ?
-							(int)AppCommands.AddQsl : (int)AppCommands.AddDirect));
+							(int)Command.MarkToQSL : (int)Command.MarkToDirect));
 			SetBtnAddQueue2();
 		}
 

@@ -754,7 +754,7 @@ namespace IxsaNo
 
         private void dontSendToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form_Command(sender, new CommandEventArgs(CommandEventArgs.Id.Delete));
+            Form_Command(sender, new CommandEventArgs((int)Command.ClearSelection));
         }
 
         private void qSLReceivedToolStripMenuItem_Click(object sender, EventArgs e)
